@@ -1,0 +1,7 @@
+namespace OtherMethods
+{
+    public interface IMethods
+    {
+        void Close_App();
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_gm_pcm_lnp_can
+    {
+        public static ModuleData Data = new ModuleData("GM PCM","GM PCM", "gm-pcm-lnp-can", new List<PidDataItem>
+        {
+            new PidDataItem("Boost Pressure Sensor","Engine_ChargePressure", "Pressure_KiloPascals",(UInt32)30000009, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 12952,0,2,100,1, @"*0.009999999776"),
+            new PidDataItem("Oil Pressure","Engine_OilPressure", "Pressure_KiloPascals",(UInt32)30000010, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 5232,0,1,100,1, @"*4.0"),
+            new PidDataItem("Exhaust Gas Temperature 1","Engine_ExhaustGasTemperaure", "Temperature_DegreesCelsius",(UInt32)30000011, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 12346,0,2,100,1, @"*0.10000000149|+-40.0"),
+            new PidDataItem("Exhaust Gas Temperature 2","Engine_ExhaustGasTemperaure", "Temperature_DegreesCelsius",(UInt32)30000012, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 12347,0,2,100,1, @"*0.10000000149|+-40.0"),
+            new PidDataItem("Exhaust Gas Temperature 3","Engine_ExhaustGasTemperaure", "Temperature_DegreesCelsius",(UInt32)30000013, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 12457,0,2,100,1, @"*0.10000000149|+-40.0"),
+        });
+    }
+}

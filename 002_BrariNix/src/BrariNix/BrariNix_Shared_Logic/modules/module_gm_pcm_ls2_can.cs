@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_gm_pcm_ls2_can
+    {
+        public static ModuleData Data = new ModuleData("GM PCM","GM PCM", "gm-pcm-ls2-can", new List<PidDataItem>
+        {
+            new PidDataItem("Air Fuel Ratio","Engine_ActualAirFuelRatio", "Ratio_ToOne",(UInt32)30000350, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 4510,0,1,75,1, @"*1.0|/10.0"),
+            new PidDataItem("Baro","Engine_BarometricPressure", "Pressure_KiloPascals",(UInt32)30000351, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 4509,0,1,100,1, @"+28.0|/2.71"),
+            new PidDataItem("Engine Oil Temperature","Engine_OilTemperature", "Temperature_DegreesCelsius",(UInt32)30000352, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 4436,0,1,1000,1, @"+-40.0"),
+            new PidDataItem("Oil Pressure","Engine_OilPressure", "Pressure_KiloPascals",(UInt32)30000354, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 5232,0,1,100,1, @"*4.0"),
+        });
+    }
+}

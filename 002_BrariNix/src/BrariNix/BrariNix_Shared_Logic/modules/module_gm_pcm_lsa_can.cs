@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_gm_pcm_lsa_can
+    {
+        public static ModuleData Data = new ModuleData("GM PCM","GM PCM", "gm-pcm-lsa-can", new List<PidDataItem>
+        {
+            new PidDataItem("Oil Pressure","Engine_OilPressure", "Pressure_KiloPascals",(UInt32)30000019, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 5232,0,1,100,1, @"*4.0"),
+            new PidDataItem("Engine Oil Temperature","Engine_OilTemperature", "Temperature_DegreesCelsius",(UInt32)30000020, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 4436,0,1,1000,1, @"+-40.0"),
+            new PidDataItem("Supercharger Inlet Pressure","Engine_ChargePressure", "Pressure_KiloPascals",(UInt32)30000776, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 8194,0,1,100,1, @"*1.0"),
+            new PidDataItem("Transmission Fluid Temperature","Transmission_FluidTemperature", "Temperature_DegreesCelsius",(UInt32)30000022, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0,2016,2024, 0,4, 6464,0,1,1000,1, @"+-40.0"),
+        });
+    }
+}

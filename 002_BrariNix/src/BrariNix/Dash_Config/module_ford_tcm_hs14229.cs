@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+  public static class module_ford_tcm_hs14229
+  {
+    public static ModuleData Data = new ModuleData("Ford TCM", "Ford TCM", "ford_tcm_hs14229", new List<PidDataItem>()
+    {
+      new PidDataItem("Transmission Fluid Temperature","Transmission_FluidTemperature","Temperature_DegreesCelsius",20003229,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,0x40,0x7E1,0x7E9,0x00000000,2,0x1E1C,0,2,1000,2,"*1.0|/16.0"),
+    });
+  }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_gm_pcm_l26_can
+    {
+        public static ModuleData Data = new ModuleData("GM PCM", "GM PCM", "gm-pcm-l26-can",
+            new List<PidDataItem>
+            {
+                new PidDataItem("Air Fuel Ratio","Engine_ActualAirFuelRatio", "Ratio_ToOne",30000099, 1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 4510, 0, 1, 75, 1, "*1.0|/10.0")
+            });
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_gm_pcm_l2w_can
+    {
+       public static ModuleData Data = new ModuleData("GM PCM", "GM PCM", "gm-pcm-l2w-can",
+            new List<PidDataItem>
+            {
+                new PidDataItem("Oil Pressure","Engine_OilPressure", "Pressure_KiloPascals",30000079, 1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 5232, 0, 1, 100, 1, "*4.0"),
+                new PidDataItem("Engine Oil Temperature","Engine_OilTemperature", "Temperature_DegreesCelsius",30000080, 1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 4436, 0, 1, 1000, 1, "+-40.0"),
+                new PidDataItem("Transmission Fluid Temperature","Transmission_FluidTemperature", "Temperature_DegreesCelsius",30000082, 1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 6464, 0, 1, 1000, 1, "+-40.0")
+            });
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_gm_pcm_l65_j1850vpw
+    {
+        public static ModuleData Data = new ModuleData("GM PCM", "GM PCM", "gm-pcm-l65-j1850vpw",
+            new List<PidDataItem>
+            {
+                new PidDataItem("Barometric pressure","Engine_BarometricPressure", "Pressure_KiloPascals",30000849, 1,PID_PROTOCOL.J1850VPW_10400BPS_J1962_P2, 0, 16, 241, 0, 5, 4509, 0, 1, 100, 1, "+28.0|/2.71"),
+                new PidDataItem("Boost Pressure","Engine_ChargePressure", "Pressure_KiloPascals",30000850, 1,PID_PROTOCOL.J1850VPW_10400BPS_J1962_P2, 0, 16, 241, 0, 5, 4461, 0, 1, 75, 1, "*1.0"),
+                new PidDataItem("Transmission Fluid Temperature","Transmission_FluidTemperature", "Temperature_DegreesCelsius",30000632, 1,PID_PROTOCOL.J1850VPW_10400BPS_J1962_P2, 0, 16, 241, 0, 5, 6464, 0, 1, 1000, 1, "+-40.0")
+            });
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_fca_pcm_1003_008
+    {
+        public static ModuleData Data = new ModuleData("FCA PCM", "FCA PCM", "fca-pcm-1003-008", new System.Collections.Generic.List<PidDataItem>(){new PidDataItem("Boost Pressure", "Engine_ChargePressure", "Pressure_PoundsPerSquareInch", 40001324u, 1u, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64u, 2016u, 2024u, 0u, 9u, 34u, 4u, 2u, 100u, 1u, "*0.0078125|/1.0|+0.0"), new PidDataItem("Exhaust Gas Temp 1", "Engine_ExhaustGasTemperaure", "Temperature_DegreesFahrenheit", 40001325u, 1u, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64u, 2016u, 2024u, 0u, 9u, 72u, 14u, 2u, 100u, 1u, "*0.5|/1.0|+0.0"), new PidDataItem("Exhaust Gas Temp 2", "Engine_ExhaustGasTemperaure", "Temperature_DegreesFahrenheit", 40001326u, 1u, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64u, 2016u, 2024u, 0u, 9u, 72u, 36u, 2u, 100u, 1u, "*0.5|/1.0|+0.0"), new PidDataItem("Exhaust Gas Temp 3", "Engine_ExhaustGasTemperaure", "Temperature_DegreesFahrenheit", 40001327u, 1u, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64u, 2016u, 2024u, 0u, 9u, 72u, 24u, 2u, 100u, 1u, "*0.5|/1.0|+0.0"), new PidDataItem("Fuel Pressure Sensor", "Engine_FuelPressure", "Pressure_MegaPascals", 40001328u, 1u, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64u, 2016u, 2024u, 0u, 9u, 36u, 0u, 2u, 75u, 1u, "*0.0488|/1.0|+0.0"), new PidDataItem("HPCR Fuel Pressure", "Engine_FuelPressure", "Pressure_MegaPascals", 40001329u, 1u, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64u, 2016u, 2024u, 0u, 9u, 61u, 10u, 2u, 75u, 1u, "*0.0048|/1.0|+0.0"), new PidDataItem("Trans Sump Temperature", "Transmission_FluidTemperature", "Temperature_DegreesFahrenheit", 40001330u, 1u, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64u, 2016u, 2024u, 0u, 9u, 58u, 9u, 2u, 1000u, 1u, "*0.015625|/1.0|+0.0")});
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_gm_pcm_luz_can
+    {
+        public static ModuleData Data = new ModuleData("GM PCM", "GM PCM", "gm-pcm-luz-can", new List<PidDataItem>
+            {
+				new PidDataItem("Oil Pressure", "Engine_OilPressure", "Pressure_KiloPascals", 30000029, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 9029, 0, 1, 100, 1, "*4.0"),
+				new PidDataItem("Engine Oil Temperature", "Engine_OilTemperature", "Temperature_DegreesCelsius", 30000030, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 4436, 0, 1, 1000, 1, "+-40.0"),
+				new PidDataItem("Exhaust Gas Temperature 1", "Engine_ExhaustGasTemperaure", "Temperature_DegreesCelsius", 30000031, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 12346, 0, 2, 100, 1, "*0.10000000149|+-40.0"),
+				new PidDataItem("Exhaust Gas Temperature 2", "Engine_ExhaustGasTemperaure", "Temperature_DegreesCelsius", 30000032, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 12347, 0, 2, 100, 1, "*0.10000000149|+-40.0"),
+				new PidDataItem("Exhaust Gas Temperature 3", "Engine_ExhaustGasTemperaure", "Temperature_DegreesCelsius", 30000033, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 12457, 0, 2, 100, 1, "*0.10000000149|+-40.0"),
+				new PidDataItem("Intake Manifold Pressure", "Engine_ManifoldPressure", "Pressure_KiloPascals", 30000034, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 9104, 0, 2, 100, 2, "*0.03125"),
+				new PidDataItem("Transmission Fluid Temperature", "Transmission_FluidTemperature", "Temperature_DegreesCelsius", 30000035, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0, 2016, 2024, 0, 4, 6464, 0, 1, 1000, 1, "+-40.0"),
+			});
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_fca_pcm_0865_016
+    {
+        public static ModuleData Data = new ModuleData("FCA PCM", "FCA PCM", "fca-pcm-0865-016", new List<PidDataItem>()
+        {
+           new PidDataItem("Calculated Oil Temp", "Engine_OilTemperature", "Temperature_DegreesFahrenheit", 40001131, 0x01, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 0x07e0, 0x07e8, 0, 8, 45074, 0, 2, 1000, 1, "*0.0156"),
+           new PidDataItem("Engine Coolant Temperature", "Engine_CoolantTemperature", "Temperature_DegreesFahrenheit", 40001132, 0x01, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 0x07e0, 0x07e8, 0, 8, 45077, 0, 2, 1000, 1, "*0.0156"),
+           new PidDataItem("Engine Speed", "Engine_Speed", "RotationalSpeed_RevolutionsPerMinute", 40001133, 0x01, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 0x07e0, 0x07e8, 0, 8, 469, 0, 2, 100, 1, "*1.0"),
+           new PidDataItem("Thermistor Measured Oil Temperature", "Transmission_FluidTemperature", "Temperature_DegreesFahrenheit", 40001134, 0x01, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 0x07e0, 0x07e8, 0, 8, 45073, 0, 2, 1000, 1, "*0.0156|/1.0|+0.0"),
+           new PidDataItem("Trans Oil Temperature", "Transmission_FluidTemperature", "Temperature_DegreesFahrenheit", 40001135, 0x01, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 0x07e0, 0x07e8, 0, 8, 45072, 0, 2, 1000, 1, "*0.0156|/1.0|+0.0")
+
+        });
+
+    }
+
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using static J2534.Constants;
+
+namespace ModulePidData
+{
+    public static class module_fca_pcm_26CA_000 
+    {
+        public static ModuleData Data = new ModuleData("FCA PCM","FCA PCM","fca-pcm-26CA-000", new List<PidDataItem>() { 
+            new PidDataItem("Barometric Pressure","Engine_BarometricPressure","Pressure_KiloPascals",40000486,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,265,0,2,100,1,"*0.00625"),
+            new PidDataItem("Calculated Oil Temp","Engine_OilTemperature","Temperature_DegreesFahrenheit",40000487,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,45074,0,2,1000,1,"*0.0156|/1.0|+0.0"),
+            new PidDataItem("Calculated Transmission Oil Temp","Transmission_FluidTemperature","Temperature_DegreesFahrenheit",40000488,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,45072,0,2,1000,1,"*0.0156|/1.0|+0.0"),
+            new PidDataItem("Engine Oil Pressure","Engine_OilPressure","Pressure_KiloPascals",40000489,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,554,0,1,100,1,"*4.0"),
+            new PidDataItem("Knock Retard","Engine_KnockRetard","Angle_Degrees",40000491,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,430,0,1,75,1,"*0.5"),
+            new PidDataItem("Manifold Air Pressure","Engine_ManifoldPressure","Pressure_KiloPascals",40000492,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,372,0,2,100,1,"*0.2"),
+            new PidDataItem("Thermistor Measured Oil Temperature","Transmission_FluidTemperature","Temperature_DegreesFahrenheit",40000494,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,45073,0,2,1000,1,"*0.0156|/1.0|+0.0")
+         });
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using static J2534.Constants;
+
+namespace ModulePidData
+{
+    public static class module_fca_pcm_4011_005 
+    {
+        public static ModuleData Data = new ModuleData("FCA PCM","FCA PCM","fca-pcm-4011-005", new List<PidDataItem>() { 
+            new PidDataItem("Engine_CoolantTemperature","Engine_CoolantTemperature","Temperature_DegreesCelsius",40001762,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,62469,0,2,100,1,"&65535|*1.0|+-40.0"),
+            new PidDataItem("Engine RPM","Engine_Speed","RotationalSpeed_RevolutionsPerMinute",40001763,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,20488,0,2,100,1,"*1.0"),
+            new PidDataItem("Engine Speed","Engine_Speed","RotationalSpeed_RevolutionsPerMinute",40001764,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,62476,0,2,100,1,"*0.25"),
+            new PidDataItem("Transmission fluid temperature","Transmission_FluidTemperature","Temperature_DegreesCelsius",40001765,1,PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14,64,2016,2024,0,8,21789,0,2,1000,2,"*1.0|+-50.0")
+         });
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_fca_pcm_22A5_018
+    {
+        public static ModuleData Data = new ModuleData("FCA PCM", "FCA PCM", "fca-pcm-22A5-018", new List<PidDataItem>()
+        {
+            new PidDataItem("Barometric Pressure", "Engine_BarometricPressure", "Pressure_InchesOfMercury", (UInt32)PID_IDS.Service_22A5_ID_205, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 265, 0, 2, 100, 1, "*0.059"),
+            new PidDataItem("Calculated Oil Temp", "Engine_OilTemperature", "Temperature_DegreesFahrenheit", (UInt32)PID_IDS.Service_22A5_ID_206, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 45074, 0, 2, 1000, 2, "*0.0156|/1.0"),
+            new PidDataItem("Engine_CoolantTemperature", "Engine_CoolantTemperature", "Temperature_DegreesCelsius", (UInt32)PID_IDS.Service_22A5_ID_207, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 285, 0, 2, 100, 1, "&65535|*1.0|+-64.0"),
+            new PidDataItem("Engine Oil Pressure", "Engine_OilPressure", "Pressure_KiloPascals", (UInt32)PID_IDS.Service_22A5_ID_208, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 554, 0, 1, 100, 1, "*4.0"),
+            new PidDataItem("Engine Speed", "Engine_Speed", "RotationalSpeed_RevolutionsPerMinute", (UInt32)PID_IDS.Service_22A5_ID_209, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 469, 0, 2, 100, 1, "*1.0"),
+            new PidDataItem("Fuel Remaining", "Engine_FuelLevel", "Percent", (UInt32)PID_IDS.Service_22A5_ID_210, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 551, 0, 2, 200, 1, "*1.0|+-100.0"),
+            new PidDataItem("Knock Retard", "Engine_KnockRetard", "Angle_Degrees", (UInt32)PID_IDS.Service_22A5_ID_212, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 430, 0, 1, 100, 1, "*0.5|/1.0|+0.0"),
+            new PidDataItem("Manifold Air Pressure", "Engine_BoostVacuum", "Pressure_KiloPascals", (UInt32)PID_IDS.Service_22A5_ID_213, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 264, 0, 2, 100, 2, "*0.2"),
+            new PidDataItem("Transmission fluid temperature", "Transmission_FluidTemperature", "Temperature_DegreesFahrenheit", (UInt32)PID_IDS.Service_22A5_ID_215, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 45073, 0, 2, 1000, 2, "*0.0156|/1.0|+0.0"),
+        });
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+    public static class module_fca_pcm_0867_019
+    {
+        public static ModuleData Data = new ModuleData("FCA PCM", "FCA PCM", "fca-pcm-0867-019", new List<PidDataItem>()
+        {
+new PidDataItem ("Barometric Pressure", "Engine_BarometricPressure", "Pressure_InchesOfMercury", 40001172, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 265, 0, 2, 100, 1, "*0.059"),
+new PidDataItem ("Calculated Oil Temp", "Engine_OilTemperature", "Temperature_DegreesFahrenheit", 40001173, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 45074, 0, 2, 1000, 1, "*0.0156"),
+new PidDataItem ("Engine Oil Pressure", "Engine_OilPressure", "Pressure_KiloPascals", 40001174, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 554, 0, 1, 100, 1, "*4.0"),
+new PidDataItem ("Knock Retard", "Engine_KnockRetard", "Angle_Degrees", 40001176, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 430, 0, 1, 75, 1, "*0.5"),
+new PidDataItem ("Manifold Air Pressure", "Engine_ManifoldPressure", "Pressure_KiloPascals", 40001177, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 372, 0, 2, 100, 1, "*0.2"),
+new PidDataItem ("Transmission Oil Temp", "Transmission_FluidTemperature", "Temperature_DegreesFahrenheit", 40001179, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 45072, 0, 2, 1000, 1, "*0.0156"),
+        });
+    }
+}

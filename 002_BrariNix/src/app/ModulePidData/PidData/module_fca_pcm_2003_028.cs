@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using J2534DotNet;
+
+namespace ModulePidData{
+	public static class module_fca_pcm_2003_028{
+		public static ModuleData Data = new ModuleData("FCA PCM", "FCA PCM", "fca-pcm-2003-028", 
+		new List<PidDataItem> { 
+			new PidDataItem("Calculated Oil Temp","Engine_OilTemperature","Temperature_DegreesFahrenheit", 0x02625F8F, 0x01 , PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14 , 0x40 , 0x07E0 , 0x07E8 , 0x00 , 0x08 , 0xB012, 0x00, 0x02, 0x03E8, 0x02, "*0.0156|/1.0" ),
+			new PidDataItem("Engine_CoolantTemperature","Engine_CoolantTemperature","Temperature_DegreesFahrenheit", 0x02625F90, 0x01 , PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14 , 0x40 , 0x07E0 , 0x07E8 , 0x00 , 0x08 , 0xB015, 0x00, 0x02, 0x0064, 0x02, "*0.0156" ),
+			new PidDataItem("Transmission fluid temperature","Transmission_FluidTemperature","Temperature_DegreesFahrenheit", 0x02625F91, 0x01 , PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14 , 0x40 , 0x07E0 , 0x07E8 , 0x00 , 0x08 , 0xB011, 0x00, 0x02, 0x03E8, 0x02, "*0.0156|/1.0|+0.0" )
+			});
+	}
+}

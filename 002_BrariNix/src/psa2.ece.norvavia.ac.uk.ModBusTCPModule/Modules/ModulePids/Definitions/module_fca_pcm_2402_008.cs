@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace ModulePidData
+{
+	public static class module_fca_pcm_2402_008
+	{
+		public static ModuleData Data = new ModuleData("FCA PCM", "FCA PCM", "fca-pcm-2402-008", new List<PidDataItem>()
+		{
+			new PidDataItem("Manifold Air Pressure", "Engine_BoostVacuum", "Pressure_KiloPascals", 40001618U, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0x40U, 0x7e0U, 0x7e8U, 0x0U, 0x8, 0xa054U, 0x0U, 0x2, 0x64U, 2, "*0.015625"),
+			new PidDataItem("Engine_CoolantTemperature", "Engine_CoolantTemperature", "Temperature_DegreesCelsius", 40001619U, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0x40U, 0x7e0U, 0x7e8U, 0x0U, 0x8, 0xa047U, 0x0U, 0x2, 0x64U, 1, "*0.0078125"),
+			new PidDataItem("Engine Speed", "Engine_Speed", "RotationalSpeed_RevolutionsPerMinute", 40001620U, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0x40U, 0x7e0U, 0x7e8U, 0x0U, 0x8, 0xa055U, 0x0U, 0x4, 0x64U, 2, "&4294967295|*0.125"),
+			new PidDataItem("Trans Oil Temperature", "Transmission_FluidTemperature", "Temperature_DegreesFahrenheit", 40001622U, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 0x40U, 0x7e0U, 0x7e8U, 0x0U, 0x8, 0xb010U, 0x0U, 0x2, 0x3e8U, 1, "*0.0156")
+		});
+	}
+}
