@@ -36,6 +36,7 @@ namespace EvraNo.DataPortLib {
 		protected bool m_bIsDoneOpening;
 
 		protected DataPort(PDATAPORT_FLAG Flags) {
+			m_Flags = Flags;
 		}
 		~DataPort() {
 		}
