@@ -77,7 +77,10 @@ namespace EvraNo.DataPortLib {
 				TimeoutObject.Set();
 			});
 
-			m_Socket.ConnectAsync(socketEventArg);
+			if (!m_Socket.ConnectAsync(socketEventArg)) {
+				IsConnectionSuccessful = m_Socket.Connected; // completed at once: Completed is not raised
+				TimeoutObject.Set();
+			}
 
 			if (TimeoutObject.WaitOne((int)ConnectionTimeout)) {
 				if (IsConnectionSuccessful) {
