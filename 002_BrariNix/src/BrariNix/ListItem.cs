@@ -1,6 +1,5 @@
 using Urho;
 using Urho.Gui;
-using Urho.Shapes;
 using System;
 using System.Xml.Serialization;
 using System.Linq;

@@ -198,7 +198,7 @@ namespace BrariNix
 
             listview.ContentElement.RemoveAllChildren();
 
-            if (Globals.Orientation == DeviceOrientation.Portrait)
+            if (Globals.Orientation == Orientation.Portrait)
             {
                 button_vehicle_select.SetSize((int)(Globals.App.Graphics.Width * .95), (int)(Globals.App.Graphics.Height * .08));
                 button_vehicle_select.SetPosition((int)(Globals.App.Graphics.Width * .025), (int)(Globals.App.Graphics.Height * .18));

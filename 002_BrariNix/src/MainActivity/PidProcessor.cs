@@ -72,7 +72,7 @@ namespace BrariNix
             ModulePidData.PidDataItem _pidDataItem = new ModulePidData.PidDataItem(ModulePidData.PidData.GetPidDataItemByKey(pidkey & 0x3FFFFFFF));
 
             string unitConvertString;
-            if (_pidDataItem.pidtype != ModulePidData.PidTypeEnum.EXPR)
+            if (_pidDataItem.pidtype != ModulePidData.PID_TYPE.CALC_PID)
             {
                 unitConvertString = ModulePidData.UnitConversion.GetScalingInfoFor(_pidDataItem.units, node.UnitId);
             }
@@ -84,7 +84,7 @@ namespace BrariNix
 
             if (needsBaroAdjustment(node, _pidDataItem))
             {
-                if (_pidDataItem.pidtype != ModulePidData.PidTypeEnum.EXPR)
+                if (_pidDataItem.pidtype != ModulePidData.PID_TYPE.CALC_PID)
                 {
                     _pidDataItem.scalinginfo += "|@expr:me+" + ModulePidData.calc_module.getBaroCompForNode(node);
                 }
@@ -105,7 +105,7 @@ namespace BrariNix
             else if (needsStaticBaroAdjustment(node, _pidDataItem))
             {
                 string str_staticCompensation = "(100" + ModulePidData.UnitConversion.GetExprScalingInfoFor("Pressure_KiloPascals", node.UnitId) + ")";
-                if (_pidDataItem.pidtype != ModulePidData.PidTypeEnum.EXPR)
+                if (_pidDataItem.pidtype != ModulePidData.PID_TYPE.CALC_PID)
                 {
                     _pidDataItem.scalinginfo += "|@expr:me+" + str_staticCompensation;
                 }

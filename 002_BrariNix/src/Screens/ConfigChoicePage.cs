@@ -72,7 +72,7 @@ namespace BrariNix
 			RemoveChild(listview);
 			listview = new ListView();
 			listview.ScrollPanel.SetColor(Color.Transparent);
-			if (Globals.Orientation == ScreenOrientation.Portrait) {
+			if (Globals.Orientation == Orientation.Portrait) {
 				listview.SetSize(Globals.App.Graphics.Width, (int)(Globals.App.Graphics.Height * 0.67));
 				listview.SetPosition (0, (int)(Globals.App.Graphics.Height * 0.24));
 				item_height = (int)(Height * 0.09);

@@ -199,7 +199,7 @@ namespace BrariNix
 
 			int SPACING = 5;
 			int listItemHeight;
-			if (Globals.Orientation == DeviceOrientation.Portrait)
+			if (Globals.Orientation == Orientation.Portrait)
 			{
 				listItemHeight = (int)(Height * 0.09);
 			}
@@ -215,7 +215,7 @@ namespace BrariNix
 			dimmingModeListItem.SetPosition(0, (int)(Height * 0.01));
 
 
-			if (Globals.Orientation == DeviceOrientation.Portrait)
+			if (Globals.Orientation == Orientation.Portrait)
 			{
 				#region portrait mode
 				if (b_has_dimming_mode)

@@ -1,14 +1,8 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Urho;
-using Urho.Urho2D;
 using Urho.Resources;
-using Urho.Actions;
-using Urho.Shapes;
-using Urho.Audio;
-using Urho.Journey;
 using Urho.Gui;
-using Xamarin.Forms.Xaml;
 using Urho.Forms;
 using File_IO;
 

@@ -1,13 +1,7 @@
 using System;
 using Xamarin.Forms;
 using Urho;
-using Urho.Urho2D;
 using Urho.Resources;
-using Urho.Actions;
-using Urho.Shapes;
-using Urho.Audio;
-using Urho.Journey;
-using Xamarin.Forms.Xaml;
 
 namespace BrariNix
 {

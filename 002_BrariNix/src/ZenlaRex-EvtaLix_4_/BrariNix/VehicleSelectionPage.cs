@@ -3,13 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Urho;
-using Urho.Urho2D;
 using Urho.Resources;
-using Urho.Actions;
-using Urho.Shapes;
-using Urho.Audio;
-using Urho.Journey;
-using Xamarin.Forms.Xaml;
 using aces_browser;
 
 namespace BrariNix

@@ -2,7 +2,6 @@ using System;
 using Urho;
 using Urho.Forms;
 using Urho.Gui;
-using Urho.Actions;
 using Xamarin.Forms;
 
 namespace BrariNix

@@ -40,9 +40,9 @@ namespace BrariNix
             {
                 switch (lightingmode)
                 {
-                    case (byte)AlarmLightingMode.Solid:
+                    case (byte)LIGHTING_MODE.NORMAL:
                         return "Solid";
-                    case (byte)AlarmLightingMode.Flashing:
+                    case (byte)LIGHTING_MODE.FLASHING:
                         return "Flashing";
                     default:
                         return "Unknown Lighting Mode";

@@ -599,7 +599,7 @@ namespace BrariNix
                 sequenceNumber++;
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, 8000, 2);
                 lastError = data.status;
-                if (data.status == (byte)AMP_RESPONSE_CODE.NOERROR)
+                if (data.status == AmpConfigStatus.Success)
                 {
                     VehicleIdentificationPacketData vehicle_id_data = (VehicleIdentificationPacketData)data;
                     if (vehicle_id_data.idtype == AMP_IDENTIFICATION_TYPE.CHRYSLER_VARIANT)

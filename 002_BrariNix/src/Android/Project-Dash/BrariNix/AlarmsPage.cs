@@ -67,7 +67,7 @@ namespace BrariNix
             scrollview.ContentElement.RemoveAllChildren();
             int padding = 5;
             int item_height;
-            if (Globals.Orientation == DeviceOrientation.Portrait)
+            if (Globals.Orientation == Orientation.Portrait)
             {
                 item_height = (int)(Height * 0.09);
             }

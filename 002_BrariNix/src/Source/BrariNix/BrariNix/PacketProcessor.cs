@@ -60,67 +60,67 @@ namespace BrariNix
             switch (packettype)
             {
 
-                case (ushort)PacketType.PACKET_TYPE_GENERIC:
+                case (ushort)PACKET_TYPE.HEART_BEAT:
                     currentfunction = ProcessHeartBeat;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_GET_GAUGE_COUNT_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_GAUGE_COUNT:
                     currentfunction = ProcessGaugeCount;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_GET_GAUGE_DATA_BY_INDEX_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_GAUGE_DATA_BY_INDEX:
                     currentfunction = ProcessGaugeData;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_SET_GAUGE_DATA_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_SET_GAUGE_DATA_STATUS:
                     currentfunction = ProcessSetGaugeDataStatus;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_REMOVE_GAUGE_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_REMOVE_GAUGE_STATUS:
                     currentfunction = ProcessRemoveGaugeStatus;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_CLEAR_PEAK_RECALL_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_CLEAR_PEAK_RECALL_STATUS:
                     currentfunction = ProcessClearPeakRecallStatus;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_GET_PID_COUNT_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_PID_COUNT:
                     currentfunction = ProcessPidCount;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_SET_PID_DATA_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_SET_PID_DATA_STATUS:
                     currentfunction = ProcessSetPidDataStatus;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_REMOVE_PID_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_REMOVE_PID_STATUS:
                     currentfunction = ProcessRemovePidStatus;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_GET_ALARM_COUNT_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_ALARM_COUNT:
                     currentfunction = ProcessAlarmCount;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_GET_ALARM_DATA_BY_INDEX_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_ALARM_DATA_BY_INDEX:
                     currentfunction = ProcessAlarmDataByIndex;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_SET_ALARM_DATA_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_SET_ALARM_DATA_STATUS:
                     currentfunction = ProcessSetAlarmDataStatus;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_REMOVE_ALARM_BY_INDEX_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_REMOVE_ALARM_BY_INDEX_STATUS:
                     currentfunction = ProcessRemoveAlarmByIndexStatus;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_CONFIG_GET_VEHICLE_IDENTIFICATION_STATUS:
+                case (ushort)PACKET_TYPE.CONFIG_VEHICLE_IDENTIFICATION:
                     currentfunction = ProcessVehicleIdentification;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_GAUGE_FIRMWARE_ACK:
+                case (ushort)PACKET_TYPE.FIRMWARE_GAUGE_ACK:
                     currentfunction = ProcessFirmwareGaugeACK;
                     break;
 
-                case (ushort)PacketType.PACKET_TYPE_GAUGE_FIRMWARE_NACK:
+                case (ushort)PACKET_TYPE.FIRMWARE_GAUGE_NACK:
                     currentfunction = ProcessFirmwareGaugeNACK;
                     break;
 
@@ -168,7 +168,7 @@ namespace BrariNix
                 usernotes = (ushort)((data[106] << 8) + data[107]);
             }
 
-            if ((packettype & PacketType.PACKET_TYPE_CONFIG_CON_CONFIG_MASK) > 0 || packettype == PacketType.PACKET_TYPE_GENERIC)
+            if ((packettype & NODE_TYPE.DISPLAY_GAUGE) > 0 || packettype == PACKET_TYPE.HEART_BEAT)
             {
                 NodeData node = DataController.getNodeByAddress(addr);
 
@@ -587,7 +587,7 @@ namespace BrariNix
                     {
                         if(sequence != returnPacketData.sequence)
                         {
-                            returnPacketData.error = (byte)RXPacketErrors.RX_PACKET_ACK_SEQ_NUM_MISMATCH;
+                            returnPacketData.error = PACKET_ERROR.SEQUENCE;
                         }
 
                         if (returnPacketData.type == packettype)
@@ -599,7 +599,7 @@ namespace BrariNix
                 }
 
             }
-            return new PacketData() { status = (byte)Status.STATUS_FAILURE, error = (byte)RXPacketErrors.RX_PACKET_RETURN_TIMEOUT };
+            return new PacketData() { status = PACKET_ERROR.TIMEOUT, error = PACKET_ERROR.TIMEOUT };
         }
 
         //firmware update specific function
@@ -626,8 +626,8 @@ namespace BrariNix
                     if (b_msgReceived)
                     {
 
-                        if (returnPacketData.type == PacketType.PACKET_TYPE_GAUGE_FIRMWARE_ACK 
-                            || returnPacketData.type == PacketType.PACKET_TYPE_GAUGE_FIRMWARE_NACK)
+                        if (returnPacketData.type == PACKET_TYPE.FIRMWARE_GAUGE_ACK 
+                            || returnPacketData.type == PACKET_TYPE.FIRMWARE_GAUGE_NACK)
                         {
                             return returnPacketData;
                         }
@@ -636,7 +636,7 @@ namespace BrariNix
                 }
 
             }
-            return new PacketData() { status = (byte)Status.STATUS_FAILURE, error = (byte)RXPacketErrors.RX_PACKET_RETURN_TIMEOUT };
+            return new PacketData() { status = PACKET_ERROR.TIMEOUT, error = PACKET_ERROR.TIMEOUT };
         }
     }
 }

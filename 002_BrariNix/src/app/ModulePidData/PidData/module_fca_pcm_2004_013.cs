@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using J2534DotNet;
 
 namespace ModulePidData{
 	public static class module_fca_pcm_2004_013{

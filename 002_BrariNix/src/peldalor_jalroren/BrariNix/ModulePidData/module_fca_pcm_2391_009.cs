@@ -1,4 +1,3 @@
-using PluginModuleCSharp;
 
 namespace ModulePidData
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using static J2534.Constants;
 
 namespace ModulePidData
 {

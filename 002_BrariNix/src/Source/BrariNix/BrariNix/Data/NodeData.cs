@@ -16,7 +16,7 @@ namespace BrariNix
 		/// <param name="model">Model.</param>
 		/// <param name="serialnumber">Serial number.</param>
 		/// <param name="firmwareversion">Firmware version.</param>
-		public NodeData (ushort type, byte[] address, String model, String serialnumber, String firmwareversion)
+		public NodeData (ushort type, byte[] address, String model, String serialnumber = "", String firmwareversion = "")
 		{
 			this.type = type;
 			this.address = address;

@@ -6,9 +6,9 @@ namespace ModulePidData
     public static class module_generic_obdii
     {
         public static ModuleData Data = new ModuleData(
-            moduleName: "OBD-II",
-            oemName: "OBD-II",
-            pidFileName: "generic_obdii",
+            Name: "OBD-II",
+            Description: "OBD-II",
+            Id: "generic_obdii",
             new List<PidDataItem>
                 {
                     new PidDataItem(
