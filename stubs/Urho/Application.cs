@@ -98,8 +98,8 @@ namespace Urho
             Current = this;
             Setup();
             UI.Root.SetSize(Graphics.Width, Graphics.Height);
-            IsActive = true;
             Start();
+            IsActive = true; // frames run from here on, on the engine's own thread
         }
 
         internal void Close()

@@ -26,7 +26,7 @@ namespace Urho.Gui
     {
         readonly List<UIElement> children = new List<UIElement>();
         IntVector2 position, size;
-        internal bool ClipChildren;
+        public bool ClipChildren; // read by the Android host when it prints the screen
 
         public Context Context => Application.SharedContext;
         public string Name { get; set; } = "";

@@ -29,7 +29,7 @@ namespace BrariNix
 		public ListItem(int width, int height, int y, string title, string subtitle, bool showArrow = true)
         {
             SetPosition(0, y);
-            SetSize(width, height);
+            base.SetSize(width, height);
             SetColor(Color.Transparent);
             Enabled = true;
 

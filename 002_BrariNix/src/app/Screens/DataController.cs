@@ -109,7 +109,7 @@ namespace BrariNix
             NodeChange = null;
 
             UDP_Socket.UDPSocket.SubscribeToDataReceived(onReceive);
-            UDP_Socket.UDPSocket.Connect( "255.255.255.255", 16717);
+            UDP_Socket.UDPSocket.Connect(Environment.GetEnvironmentVariable("EVTALIX_DEVICE_ADDRESS") ?? "255.255.255.255", 16717); // setting: where the device is (default: broadcast)
             if (cts != null)
             {
                 cts.Dispose();
