@@ -25,6 +25,7 @@ namespace AndroidHost
         public Phone()
         {
             Dispatcher.Install();
+            Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create); // the app's files folder, always there on a phone
             Activity.Stack.Clear();
             FormsApplicationActivity.ScreenWidth = Width;
             FormsApplicationActivity.ScreenHeight = Height;
@@ -146,6 +147,9 @@ namespace AndroidHost
             int x2 = Math.Min(clipX2, p.X + element.Width), y2 = Math.Min(clipY2, p.Y + element.Height);
             if (element is Text text && text.Value.Trim().Length > 0 && x2 > x1 && y2 > y1)
                 list.Add(new Shown { Text = text.Value.Trim(), X = x1, Y = y1, W = x2 - x1, H = y2 - y1 });
+            else if (element is Urho.Gui.Button && !element.Children.OfType<Text>().Any() && x2 > x1 && y2 > y1) // a picture button (a check box): its pictures
+                list.Add(new Shown { Text = "[" + string.Join(" ", element.Children.OfType<Sprite>().Where(s => s.Visible && s.Texture != null)
+                    .Select(s => System.IO.Path.GetFileNameWithoutExtension(s.Texture.Name))) + "]", X = x1, Y = y1, W = x2 - x1, H = y2 - y1 });
             if (element.ClipChildren)
             {
                 clipX1 = x1; clipY1 = y1; clipX2 = x2; clipY2 = y2;

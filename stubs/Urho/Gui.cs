@@ -200,11 +200,12 @@ namespace Urho.Gui
         string value = "";
         bool wordwrap;
         int minWidth, fixedHeight = -1, wrappedWidth;
+        int[] rowWidths = new int[0];
 
         public Text() { }
         public Text(Context context) { }
 
-        public string Value { get => value; set { this.value = value ?? ""; UpdateText(); } }
+        public string Value { get => value; set { this.value = (value ?? "").Split('\0')[0]; UpdateText(); } } // as Urho: the native string ends at a NUL
         public Font Font { get; private set; }
         public float FontSize { get; private set; } = 12;
         public HorizontalAlignment TextAlignment { get; set; }
@@ -245,12 +246,16 @@ namespace Urho.Gui
             }
             if (rows.Count > 1 && rows[rows.Count - 1].Length == 0)
                 rows.RemoveAt(rows.Count - 1); // a trailing newline adds no row
-            int width = (int)(rows.Max(r => r.Length) * glyph + 0.5f);
+            rowWidths = rows.Select(r => (int)(r.Length * glyph + 0.5f)).ToArray();
+            int width = rowWidths.Max();
             fixedHeight = rows.Count * rowHeight;
             minWidth = wordwrap ? 0 : width;
             wrappedWidth = Width;
             SetSize(wordwrap ? Width : width, fixedHeight);
         }
+
+        /// <summary>Width of the laid-out row (0 past the last row), as Urho's Text::GetRowWidth.</summary>
+        public int GetRowWidth(uint index) => index < rowWidths.Length ? rowWidths[index] : 0;
 
         internal override IntVector2 ValidateSize(IntVector2 newSize) =>
             fixedHeight < 0 ? newSize : new IntVector2(Math.Max(newSize.X, minWidth), fixedHeight);

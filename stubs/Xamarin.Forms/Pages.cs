@@ -87,7 +87,12 @@ namespace Xamarin.Forms
 
         internal override Page ShownChild => CurrentPage;
 
-        internal override void UpdateChildrenLayout() => CurrentPage?.Layout(new Rectangle(0, 0, Width, Height));
+        // As on Android: every page of the stack gets the area below the bar when the current page shows one (56 high).
+        internal override void UpdateChildrenLayout()
+        {
+            double bar = CurrentPage != null && CurrentPage.HasNavigationBar ? 56 : 0;
+            foreach (var page in stack) page.Layout(new Rectangle(0, bar, Width, Height - bar));
+        }
 
         public Task PushAsync(Page page, bool animated = true)
         {

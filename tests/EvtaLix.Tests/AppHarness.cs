@@ -110,6 +110,8 @@ namespace EvtaLix.Tests
             DataController.Disconnect();
             DeviceSocket.Device = null;
             Phone.Pump(200);
+            VehicleSelectionData.b_vehicle_selected = false; // the app's process ends: no vehicle chosen, no preview mode
+            DataController.DemoMode = false;
         }
     }
 }

@@ -116,15 +116,15 @@ namespace BrariNix
 		public void OnSleep()
 		{
 			/* loop through each item until it leaves the the main page */
+			Urho.Application.InvokeOnMain(() => {
 			while (pageContainer.Children.Count > 1) {
 				UIElement previousPage = pageContainer.Children[pageContainer.Children.Count - 2];
 				UIElement currentPage = pageContainer.Children[pageContainer.Children.Count - 1];
-				Urho.Application.InvokeOnMain(() => {
 					previousPage.Visible = true;
 					previousPage.SetPosition(0, 0);
 					pageContainer.RemoveChild(currentPage);
-				});
 			}
+			});
 		}
 
 

@@ -221,7 +221,7 @@ namespace BrariNix
 				if (b_has_dimming_mode)
 				{
 					dimmingModeListItem.SetSize(Width, listItemHeight);
-					dimmingModeComboBox.SetSize(Width - dimmingModeListItem.titleText.Width - 30, (int)(listItemHeight * 0.75));
+					dimmingModeComboBox.SetSize(Width - dimmingModeListItem.titleText.GetRowWidth(0) - 30, (int)(listItemHeight * 0.75));
 					dimmingModeComboBox.SetPosition(Width - dimmingModeComboBox.Width - 20, (int)(listItemHeight * 0.25 / 2));
 				}
 				slidertext.SetPosition(10, SPACING * 2 + dimmingModeListItem.Position.Y + dimmingModeListItem.Height);
@@ -244,7 +244,7 @@ namespace BrariNix
 				if (b_has_dimming_mode)
 				{
 					dimmingModeListItem.SetSize((int)(Width * 0.499), listItemHeight);
-					dimmingModeComboBox.SetSize(dimmingModeListItem.Width - dimmingModeListItem.titleText.Width - 30, (int)(listItemHeight * 0.75));
+					dimmingModeComboBox.SetSize(dimmingModeListItem.Width - dimmingModeListItem.titleText.GetRowWidth(0) - 30, (int)(listItemHeight * 0.75));
 					dimmingModeComboBox.SetPosition(dimmingModeListItem.Width - dimmingModeComboBox.Width - 20, (int)(listItemHeight * 0.25 / 2));
 				}
 				slidertext.SetPosition(10, SPACING * 2 + dimmingModeListItem.Position.Y + dimmingModeListItem.Height);

@@ -143,7 +143,7 @@ namespace BrariNix
                 sp_colorSelect.BlendMode = BlendMode.Alpha;
                 sp_colorSelect.SetColor(alarmdata.color1.toUrhoColor(alarmdata.brightness1));
                 sp_colorSelect.SetSize(item_height / 2, item_height / 2);
-                sp_colorSelect.SetPosition((int)(listitem_color1.titleText.Position.X + listitem_color1.titleText.Width + 20), (int)(sp_colorSelect.Height / 2));
+                sp_colorSelect.SetPosition((int)(listitem_color1.titleText.Position.X + listitem_color1.titleText.GetRowWidth(0) + 20), (int)(sp_colorSelect.Height / 2));
                 listitem_color1.AddChild(sp_colorSelect);
                 listitem_color1.SubscribeToReleased(() =>
                 {
@@ -182,7 +182,7 @@ namespace BrariNix
                     sp_colorSelect2.BlendMode = BlendMode.Alpha;
                     sp_colorSelect2.SetColor(alarmdata.color2.toUrhoColor(alarmdata.brightness2));
                     sp_colorSelect2.SetSize(item_height / 2, item_height / 2);
-                    sp_colorSelect2.SetPosition((int)(listitem_color2.titleText.Position.X + listitem_color2.titleText.Width + 20), (int)(sp_colorSelect.Height / 2));
+                    sp_colorSelect2.SetPosition((int)(listitem_color2.titleText.Position.X + listitem_color2.titleText.GetRowWidth(0) + 20), (int)(sp_colorSelect.Height / 2));
                     listitem_color2.AddChild(sp_colorSelect2);
                     listitem_color2.SubscribeToReleased(() =>
                     {

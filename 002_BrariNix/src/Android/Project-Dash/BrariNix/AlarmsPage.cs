@@ -91,7 +91,7 @@ namespace BrariNix
                 sp_colorSelect.BlendMode = BlendMode.Alpha;
                 sp_colorSelect.SetColor(alarm.color1.toUrhoColor(alarm.brightness1));
                 sp_colorSelect.SetSize(item_height / 2, item_height / 2);
-                sp_colorSelect.SetPosition((int)(listitem_alarm.titleText.Position.X + listitem_alarm.titleText.Width + 20), (int)(sp_colorSelect.Height / 2));
+                sp_colorSelect.SetPosition((int)(listitem_alarm.titleText.Position.X + listitem_alarm.titleText.GetRowWidth(0) + 20), (int)(sp_colorSelect.Height / 2));
                 listitem_alarm.AddChild(sp_colorSelect);
 
                 //if flashing has 2 colors, box for second one
