@@ -83,15 +83,18 @@ namespace EvtaLix.Tests
 
         public string Screen => Phone.Screen();
 
-        /// <summary>Runs the app until the screen shows the text; fails the test with the screen if it never does.</summary>
+        /// <summary>Runs the app until the screen shows the text and has stopped moving (pages slide in and out),
+        /// as a user waits before the next touch; fails the test with the screen if it never does.</summary>
         public string WaitFor(string text, int timeoutMilliseconds = 8000)
         {
             var until = DateTime.UtcNow.AddMilliseconds(timeoutMilliseconds);
-            string screen;
-            while (!(screen = Phone.Screen()).Contains(text))
+            string screen = Phone.Screen(), before = null;
+            while (!screen.Contains(text) || screen != before)
             {
                 Assert.True(DateTime.UtcNow < until, "screen never showed \"" + text + "\":\n" + screen);
-                Phone.Pump(100);
+                Phone.Pump(150);
+                before = screen;
+                screen = Phone.Screen();
             }
             return screen;
         }
@@ -102,6 +105,13 @@ namespace EvtaLix.Tests
             WaitFor(text);
             Assert.True(Phone.Tap(text, holdMilliseconds), "could not tap \"" + text + "\"");
             Phone.Pump(600);
+        }
+
+        /// <summary>The back key; a page under a closed Xamarin.Forms page is laid out and redrawn again (a moment).</summary>
+        public void Back()
+        {
+            Phone.Back();
+            Phone.Pump(1000);
         }
 
         public void Dispose()

@@ -34,8 +34,7 @@ namespace EvtaLix.Tests
                 app.Tap("Add New Alarm");
                 app.Tap("Save");
                 app.WaitFor("Alarm 1: Solid > 50");
-                app.Phone.Back();
-                app.Phone.Pump(600);
+                app.Back();
             }
             app.Tap("Save");
             app.WaitFor("Select Vehicle");

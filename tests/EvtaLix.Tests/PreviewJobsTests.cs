@@ -15,9 +15,8 @@ namespace EvtaLix.Tests
             var app = new AppSession(null, home);
             app.Tap("Preview Mode");
             app.WaitFor("Year");
-            app.Phone.Back();
+            app.Back();
             app.WaitFor("Model: 9140-T");
-            app.Phone.Pump(500); // the main page is redrawn at its size again
             return app;
         }
 
@@ -79,8 +78,7 @@ namespace EvtaLix.Tests
                 app.Tap("Settings");
                 app.WaitFor("Default Barometric Pressure PSI  : [14.7]");
                 app.Phone.Type("13.9");
-                app.Phone.Back();
-                app.Phone.Pump(300);
+                app.Back();
             }
             using (var app = StartPreview(home))
             {
@@ -96,7 +94,7 @@ namespace EvtaLix.Tests
             {
                 app.Tap("Settings");
                 app.Phone.Type("high");
-                app.Phone.Back();
+                app.Back();
                 app.Tap("Settings");
                 app.WaitFor(": [14.7]");
                 Assert.False(File.Exists(Path.Combine(app.Home, "Documents", "dbv.bin")));
@@ -124,7 +122,7 @@ namespace EvtaLix.Tests
             using (var app = StartPreview())
             {
                 app.Tap("About");
-                app.Phone.Back();
+                app.Back();
                 app.WaitFor("Model: 9140-T");
                 app.Tap("Oil Pressure Gauge");
                 app.WaitFor("No vehicle selected");
@@ -132,7 +130,7 @@ namespace EvtaLix.Tests
                 app.Phone.Pump(300);
                 app.Phone.Resume();
                 Assert.DoesNotContain("No vehicle selected", app.WaitFor("No Devices Found"));
-                app.Phone.Back();
+                app.Back();
                 Assert.False(app.Phone.Running);
             }
         }
