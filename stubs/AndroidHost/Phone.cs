@@ -182,7 +182,7 @@ namespace AndroidHost
                 {
                     if (element is Cell cell && cell.Parent is Xamarin.Forms.ListView)
                         sb.AppendLine("  - " + string.Join("  ", Descendants(cell).Select(FormsLine).Where(s => !string.IsNullOrEmpty(s))));
-                    else if (!(element.Parent is Cell) && !(element.Parent is View v && Ancestors(v).OfType<Cell>().Any()))
+                    else if (!Ancestors(element).OfType<Cell>().Any()) // a list row's views are printed with their row
                     {
                         var line = FormsLine(element);
                         if (!string.IsNullOrEmpty(line))
