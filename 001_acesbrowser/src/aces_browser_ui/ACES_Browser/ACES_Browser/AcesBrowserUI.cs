@@ -136,6 +136,8 @@ namespace aces_browser
         void OnListItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             SelectorDetails selectedItem = (SelectorDetails)e.SelectedItem;
+            if (selectedItem == null)
+                return;
             m_acesSelector.SetSelection(m_currentSelector, selectedItem.id, selectedItem.Value);
             SetupNextSelector();
         }
