@@ -56,6 +56,7 @@ namespace BrariNix
 
         private void startDisplayTasks()
         {
+            cts?.Dispose();
             cts = new CancellationTokenSource();
             ColorChangingTask(cts.Token);
             SendGaugeDataTask(cts.Token);
@@ -304,6 +305,7 @@ namespace BrariNix
         {
             DataController.sendGaugeDataPacket(DataController.SelectedNode);
             cts.Cancel();
+            cts.Dispose();
             base.Dispose(disposing);
         }
 
@@ -324,7 +326,6 @@ namespace BrariNix
                 await Task.Delay(DataController.SelectedAlarm.color2duration * 100);
             }
             while (!ct.IsCancellationRequested);
-            cts.Dispose();
         }
 
         async Task SendGaugeDataTask(CancellationToken ct)
@@ -342,7 +343,6 @@ namespace BrariNix
                 await Task.Delay(250);
             }
             while (!ct.IsCancellationRequested);
-            cts.Dispose();
         }
 
         public override void onBackButtonPressed()
