@@ -169,6 +169,7 @@ namespace BrariNix
             public void SetChecked(bool val) {
                 my_val = val;
                 if (val) {
+                    if (checkmark != null) RemoveChild (checkmark);
                     checkmark = new Sprite ();
                     checkmark.Texture = Globals.ResourceCache.GetTexture2D ("Textures/checkmark.png");
                     checkmark.BlendMode = BlendMode.Alpha; //transparency
