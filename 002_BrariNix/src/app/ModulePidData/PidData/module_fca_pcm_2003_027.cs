@@ -5,7 +5,7 @@ namespace ModulePidData{
 		public static ModuleData Data = new ModuleData("FCA PCM", "FCA PCM", "fca-pcm-2003-027", 
 		new List<PidDataItem> { 
 			new PidDataItem("Calculated Oil Temp","Engine_OilTemperature","Temperature_DegreesFahrenheit", 0x02625F8B, 0x01 , PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14 , 0x40 , 0x07E0 , 0x07E8 , 0x00 , 0x08 , 0xB012, 0x00, 0x02, 0x03E8, 0x02, "*0.0156|/1.0|+0.0" ),
-			new PidDataItem("Engine Coolant Temperature","Engine_CoolantTemperature","Temperature_DegreesCelsius", 0x02625F8C, 0x01 , PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14 , 0x40 , 0x07E0 , 0x07E8 , 0x00 , 0x08 , 0xB015, 0x00, 0x02, 0x03E8, 0x02, "&65535|*0.015625" ),
+			new PidDataItem("Engine Coolant Temperature","Engine_CoolantTemperature","Temperature_DegreesFahrenheit", 0x02625F8C, 0x01 , PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14 , 0x40 , 0x07E0 , 0x07E8 , 0x00 , 0x08 , 0xB015, 0x00, 0x02, 0x03E8, 0x02, "&65535|*0.015625" ),
 			new PidDataItem("Transmission Fluid Temperature","Transmission_FluidTemperature","Temperature_DegreesFahrenheit", 0x02625F8D, 0x01 , PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14 , 0x40 , 0x07E0 , 0x07E8 , 0x00 , 0x08 , 0xB011, 0x00, 0x02, 0x03E8, 0x02, "*0.0156|/1.0|+0.0" ),
 			new PidDataItem("Transmission Oil Temperature","Transmission_FluidTemperature","Temperature_DegreesFahrenheit", 0x02625F8E, 0x01 , PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14 , 0x40 , 0x07E0 , 0x07E8 , 0x00 , 0x08 , 0xB010, 0x00, 0x02, 0x03E8, 0x02, "*0.015625" )
 			});
