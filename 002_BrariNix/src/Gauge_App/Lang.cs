@@ -110,8 +110,10 @@ namespace BrariNix
 					STR_GAUGES_FOUND_NO_OBD_HELP_MSG 	= "NO HAY DESCRIPCION";
 
 					STR_GAUGE_NOT_CONNECTED 		= "No Se Encuentra Medidor";
+					STR_GAUGE_NOT_CONFIGURED		= "Medidor No Configurado";
 					STR_CONFIGURING_GAUGE			= "Configurando Medidor";
 					STR_REMOVE_GAUGES				= "Eliminar Medidores";
+					STR_REMOVE						= "Eliminar";
 					
 					STR_SAVING						= "Guardando...";
 					
@@ -144,9 +146,11 @@ namespace BrariNix
 					STR_BACK						= "Atrás";
 					STR_CANCEL						= "Cancelar";
 					STR_SAVE						= "Guardar";
+					STR_DISCARD_CHANGES				= "Descartar Cambios";
 
 					STR_OK							= "OK";
 					STR_YES							= "Si";
+					STR_RETRY						= "Reintentar";
 					STR_NO							= "No";
 					STR_REVERT						= "Revertir";
 					
@@ -174,6 +178,12 @@ namespace BrariNix
 					STR_AIR_INTAKE_TEMP_GAUGE		= "Toma de Aire Medidor de Temperatura";
 					STR_GENERAL_TEMP_GAUGE			= "Medidor de Temperatura";
 					STR_GENERAL_PRESS_GAUGE			= "Medidor de Presión ";
+					STR_INTAKE_AIR_TEMP_GAUGE		= "Toma de Aire Medidor de Temperatura";
+					STR_UNIT_FAHRENHEIT				= " °F";
+					STR_UNIT_PSI					= " PSI";
+					STR_UNIT_INHG_PSI				= " inHg/PSI";
+					STR_UNIT_AIR_FUEL				= " AIRE/COMBUSTIBLE";
+					STR_UNIT_RPM					= " RPM";
 					
 				} break;
 
