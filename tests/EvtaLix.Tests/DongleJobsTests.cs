@@ -60,25 +60,27 @@ namespace EvtaLix.Tests
         public void J4_FcaVehicleIsIdentifiedThroughTheDongleSavedPerDongleAndReloaded()
         {
             var device = new DeviceStandIn();
-            string home;
+            string home, variant;
             using (var app = new AppSession(device))
             {
                 home = app.Home;
                 app.WaitFor("9160-T");
                 ChooseChallenger(app);
-                var variant = Path.Combine(home, "Documents", "020000911001vehicle_variant.bin");
+                variant = Path.Combine(home, "Documents", "020000911001vehicle_variant.bin");
                 for (int i = 0; i < 30 && !File.Exists(variant); i++)
                     app.Phone.Pump(100);
                 Assert.Equal("9,2016,25024,", File.ReadAllText(variant)); // vehicle 9: ECU 0x7E0 answered id 0x61C0
                 Assert.Contains("Sub Model\t7\tR/T", File.ReadAllText(Path.Combine(home, "Documents", "020000911001aces_selection.bin")));
             }
             device.Vehicle.Clear(); // next start: the vehicle is off, the saved variant stands in
+            File.WriteAllText(variant, "9,2016,25024,2017,8848,"); // with a second ECU (id 0x2290): each one's module loads
             using (var app = new AppSession(device, home))
             {
                 app.WaitFor("2017 Dodge Challenger R/T 5.7");
                 app.Tap("Oil Pressure Gauge");
                 app.Tap("PID");
                 Assert.Contains("FCA PCM", app.WaitFor("Engine Oil Pressure")); // the fca-pcm-61C0-003 module's PID
+                Assert.Contains("fca-pcm-2290-015", BrariNix.DebugOutput.LoadedModules);
             }
         }
 

@@ -155,8 +155,11 @@ namespace BrariNix
                                     if (fca_module != null)
                                     {
                                         new_module_list.Add(fca_module);
-                                        return true;
                                     }
+                                }
+                                if (new_module_list.Count > 0)
+                                {
+                                    return true;
                                 }
                             }
                         }
