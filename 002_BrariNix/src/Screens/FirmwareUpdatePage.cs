@@ -130,7 +130,7 @@ namespace BrariNix
 
 		void UpdateButtonReleased(ReleasedEventArgs args)
 		{
-			if (!updateCompleteSuccess && !updateInProgress)
+			if (!updateCompleteSuccess && !updateInProgress && (DataController.SelectedNode.type == 1 || !GaugeFirmwareUpdate.InProgress))
 			{
 				text_button_update.Value = "Update In Progress";
 				container_button_update.SetColor(Color.Black);
