@@ -39,6 +39,9 @@ namespace BrariNix
 		public NodeData (NodeData o)
 		{
 			this.assign (o);
+			this.serialnumber = o.serialnumber;
+			this.rawfirmwarestring = o.rawfirmwarestring;
+			this.peakRecallCleared = o.peakRecallCleared;
 		}
 
 		/// <summary>
@@ -251,7 +254,7 @@ namespace BrariNix
 
 		public String BootloaderFirmwareVersion {
 			get {
-				if (rawfirmwarestring.IndexOf (',') >= 0 && rawfirmwarestring.LastIndexOf (',') > 0)
+				if (rawfirmwarestring.IndexOf (',') >= 0 && rawfirmwarestring.LastIndexOf (',') > rawfirmwarestring.IndexOf (','))
 				return rawfirmwarestring.Substring (rawfirmwarestring.IndexOf (',') + 1, rawfirmwarestring.LastIndexOf (',') - rawfirmwarestring.IndexOf (',') - 1);
 
 				return "";
