@@ -26,6 +26,7 @@ namespace EvtaLix.Tests
             Assert.Equal(">", parser.NextComparitor());
             Assert.Equal("<", parser.NextComparitor());
             Assert.Equal("< 32.5", parser.Description());
+            Assert.Equal(-2.5, new AlarmData.ExpressionParser("pid(10051)<-2.5").Value());
         }
 
         [Fact]

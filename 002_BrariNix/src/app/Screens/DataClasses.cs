@@ -60,7 +60,7 @@ namespace BrariNix
             public double valueOffset = 0;
             double expvalue = 50;
             int compIndex;
-            public static System.Text.RegularExpressions.Regex digitRegx = new System.Text.RegularExpressions.Regex(@"\d*\.?\d*");
+            public static System.Text.RegularExpressions.Regex digitRegx = new System.Text.RegularExpressions.Regex(@"-?\d*\.?\d*");
             static System.Text.RegularExpressions.Regex compRegx = new System.Text.RegularExpressions.Regex(@"(\<\=|\>\=|\<|\>)"); //need to check <= and >= first because of terminating < and >
             static List<string> comparitors = new List<string> { ">", "<", ">=", "<=" };
 
