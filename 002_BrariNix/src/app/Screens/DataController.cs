@@ -153,7 +153,7 @@ namespace BrariNix
         {
             if (_event == "NodeChange" && NodeChange != null)
             {
-                Urho.Application.InvokeOnMain(() => { NodeChange(nodedata); }); //force this action on main thread (so that call ordering is maintained)
+                Urho.Application.InvokeOnMain(() => { NodeChange?.Invoke(nodedata); }); //force this action on main thread (so that call ordering is maintained)
             }
         }
 
@@ -379,7 +379,7 @@ namespace BrariNix
                     resultnode.index = index;
                     resultnode.configured = true;
 
-                    FireEvent("NodeChange", tempnode);
+                    FireEvent("NodeChange", resultnode);
                     return true;
                 }
 
@@ -663,7 +663,10 @@ namespace BrariNix
 
                 if (!configured)
                 {
-                    removeAlarm(AlarmList[index]);
+                    if (!removeAlarm(AlarmList[index]))
+                    {
+                        index++;
+                    }
                 }
                 else
                 {
