@@ -32,8 +32,21 @@ namespace BrariNix
             Task.Run(() => {
 
                 b_inprogress = true;
-                m_updatefirmware(progress_update);
-                b_inprogress = false;
+                try
+                {
+                    m_updatefirmware(progress_update);
+                }
+                catch (Exception)
+                {
+                    if (progress_update != null)
+                    {
+                        progress_update(STATUS.ERROR, 0);
+                    }
+                }
+                finally
+                {
+                    b_inprogress = false;
+                }
             });
            
 
@@ -56,7 +69,7 @@ namespace BrariNix
             
             uint PayloadBlockSize = 1024;
             uint filesize = (uint)firmwarepayload.Length;
-            uint blockcount = filesize / PayloadBlockSize;
+            uint blockcount = (filesize + PayloadBlockSize - 1) / PayloadBlockSize;
            
             //send the start packet
             PacketData data = PacketProcessor.sendAndReceiveFirmwareUpdateMsgWithTimeout(PacketFormat.createFirmwareUpgradeStartPacket(DataController.SelectedNode.address, FileName, filesize, blockcount), updatetimeout, updateretries);
@@ -67,7 +80,7 @@ namespace BrariNix
                 UInt16 index = 1;
                 while (index <= blockcount)
                 {
-                    byte[] payload =  firmwarepayload.subarray((index-1)* (int)PayloadBlockSize, (int)PayloadBlockSize);
+                    byte[] payload =  firmwarepayload.subarray((index-1)* (int)PayloadBlockSize, (int)Math.Min(PayloadBlockSize, filesize - (uint)(index-1) * PayloadBlockSize));
                    
                     data = PacketProcessor.sendAndReceiveFirmwareUpdateMsgWithTimeout(PacketFormat.createFirmwareUpgradeDataPacket(DataController.SelectedNode.address, index, payload), updatetimeout, updateretries);
                     if (data is GaugeFirmwareACKPacketData)
