@@ -43,9 +43,11 @@ namespace UDP_Socket.Android
                 }
                 catch (SocketException)
                 {
+                    b_threadRunningFlag = false;
                 }
                 catch (Exception)
                 {
+                    b_threadRunningFlag = false;
                 }
             }
         }
