@@ -94,6 +94,7 @@ namespace EvraNo.SerialPortLib
 				catch (Java.IO.IOException ex)
 				{
 					System.Diagnostics.Debug.WriteLine("Serial Port: Write exception " + ex.Message);
+					throw new System.IO.IOException(ex.Message, ex);
 				}
 			}
 
