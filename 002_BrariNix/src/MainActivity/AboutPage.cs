@@ -7,10 +7,10 @@ namespace BrariNix
     {
         Button logo;
         ScrollView scrollview;
-        Text text_;
-        Text debugtext_;
+        Text text_version;
+        Text debugtext;
         EvtaLixStyledButton button_back;
-        EvtaLixStyledButton button_;
+        EvtaLixStyledButton button_debug;
 
         uint buttonHoldTime;
         static bool debugOutputOn;
@@ -27,42 +27,42 @@ namespace BrariNix
             scrollview.AutoDisableChildren = false;
             AddChild (scrollview);
 
-            text_ = new Text ();
-            text_.SetColor (Urho.Color.White);
-            text_.TextAlignment = HorizontalAlignment.Center;
-            text_.HorizontalAlignment = HorizontalAlignment.Center;
-            text_.Value = "App Version: " + Globals.AppVersion + "\nBuild: " + Globals.BuildNumber;
-            scrollview.ContentElement.AddChild(text_);
+            text_version = new Text ();
+            text_version.SetColor (Urho.Color.White);
+            text_version.TextAlignment = HorizontalAlignment.Center;
+            text_version.HorizontalAlignment = HorizontalAlignment.Center;
+            text_version.Value = "App Version: " + Globals.AppVersion + "\nBuild: " + Globals.BuildNumber;
+            scrollview.ContentElement.AddChild(text_version);
 
-            debugtext_ = new Text();
-            debugtext_.SetPosition(0, text_.Position.Y + Globals.FontSizeSmall * 2);
-            debugtext_.SetFont(Globals.Font, Globals.FontSizeSmall);
-            debugtext_.SetColor(Urho.Color.White);
-            debugtext_.TextAlignment = HorizontalAlignment.Left;
-            debugtext_.HorizontalAlignment = HorizontalAlignment.Left;
-            debugtext_.Value = DebugOutput.GetDebugText();
-            debugtext_.Visible = false;
-            scrollview.ContentElement.AddChild(debugtext_);
+            debugtext = new Text();
+            debugtext.SetPosition(0, text_version.Position.Y + Globals.FontSizeSmall * 2);
+            debugtext.SetFont(Globals.Font, Globals.FontSizeSmall);
+            debugtext.SetColor(Urho.Color.White);
+            debugtext.TextAlignment = HorizontalAlignment.Left;
+            debugtext.HorizontalAlignment = HorizontalAlignment.Left;
+            debugtext.Value = DebugOutput.GetDebugText();
+            debugtext.Visible = false;
+            scrollview.ContentElement.AddChild(debugtext);
 
             button_back = new EvtaLixStyledButton();
             button_back.SetText(Lang.STR_BACK);
             AddChild(button_back);
 
-            button_ = new EvtaLixStyledButton();
-            button_.SetText("");
-            AddChild(button_);
+            button_debug = new EvtaLixStyledButton();
+            button_debug.SetText("");
+            AddChild(button_debug);
 
             button_back.Released += (ReleasedEventArgs args) =>
             {
                 exit_page_request();
             };
 
-            button_.Pressed += (PressedEventArgs args) =>
+            button_debug.Pressed += (PressedEventArgs args) =>
             {
                 buttonHoldTime = Urho.Time.SystemTime;
             };
 
-            button_.Released += (ReleasedEventArgs args) =>
+            button_debug.Released += (ReleasedEventArgs args) =>
             {
                 if (Urho.Time.SystemTime - buttonHoldTime > 1000)
                 {
@@ -79,12 +79,12 @@ namespace BrariNix
                 if (Globals.DebuggingLevel >= 1 && (Urho.Time.SystemTime - buttonHoldTime > 1000))
                 {
                     debugOutputOn = true;
-                    debugtext_.Visible = true;
+                    debugtext.Visible = true;
                 }
             };
             if (debugOutputOn)
             {
-                debugtext_.Visible = true;
+                debugtext.Visible = true;
             }
         }
 
@@ -92,15 +92,15 @@ namespace BrariNix
         {
             logo.SetSize((int)(Globals.App.Graphics.Height * .19 / logo.Texture.Height * 862), (int)(Globals.App.Graphics.Height * .19));
             logo.SetPosition((Globals.App.Graphics.Width - logo.Width) / 2, (int)(this.Height * .01));
-            text_.SetPosition(0, scrollview.Position.Y + scrollview.Height);
-            text_.SetFont(Globals.Font, Globals.FontSizeSmall);
-            text_.SetSize(this.Width, (int)(this.Height * .03));
+            text_version.SetPosition(0, scrollview.Position.Y + scrollview.Height);
+            text_version.SetFont(Globals.Font, Globals.FontSizeSmall);
+            text_version.SetSize(this.Width, (int)(this.Height * .03));
 
             button_back.SetSize((int)(this.Width * .499), (int)(this.Height * .08));
             button_back.SetPosition(0, (int)(this.Height * .92));
 
-            button_.SetSize((int)(this.Width * .5), (int)(this.Height * .08));
-            button_.SetPosition((int)(this.Width * .501), (int)(this.Height * .92));
+            button_debug.SetSize((int)(this.Width * .5), (int)(this.Height * .08));
+            button_debug.SetPosition((int)(this.Width * .501), (int)(this.Height * .92));
 
             scrollview.SetSize(this.Width, this.Height - logo.Height - button_back.Height);
             scrollview.SetPosition(0, logo.Height);
