@@ -6,7 +6,7 @@ using System.Threading;
 namespace EvraNo.DataPortLib {
 	internal class DataPortUDP : DataPort {
 		private Socket m_Socket;
-		private string m_TcpAddress;
+		private string m_UdpAddress;
 		private UInt16 m_Port;
 
 		public DataPortUDP(PDATAPORT_FLAG Flags) : base(Flags) {
@@ -17,10 +17,10 @@ namespace EvraNo.DataPortLib {
 			ClosePort();
 		}
 
-		internal static DataPort CreateUdpDataPort(string TcpAddress, UInt16 Port, PDATAPORT_FLAG Flags, uint ConnectionTimeout = 10000) {
+		internal static DataPort CreateUdpDataPort(string UdpAddress, UInt16 Port, PDATAPORT_FLAG Flags, uint ConnectionTimeout = 10000) {
 			DataPortUDP pNewDataPort = new DataPortUDP(Flags);
 
-			if (pNewDataPort.OpenPort(TcpAddress, Port, ConnectionTimeout) == false) {
+			if (pNewDataPort.OpenPort(UdpAddress, Port, ConnectionTimeout) == false) {
 				return null;
 			}
 			return pNewDataPort;
@@ -43,7 +43,7 @@ namespace EvraNo.DataPortLib {
 		}
 
 		public override string GetDataPortIdentifier() {
-			return "udp://" + m_TcpAddress;
+			return "udp://" + m_UdpAddress;
 		}
 
 		internal static UInt16 GetSocketPortFromIdentifierString(string strIdentifier) {
@@ -66,7 +66,7 @@ namespace EvraNo.DataPortLib {
 				m_Socket.Bind(localEndpoint);
 
 				m_Port = Port;
-				m_TcpAddress = UdpAddress;
+				m_UdpAddress = UdpAddress;
 			}
 			catch (SocketException) {
 				return false;
@@ -86,7 +86,7 @@ namespace EvraNo.DataPortLib {
 		}
 
 		protected override bool DoWriteBuffer(Byte[] DataBuffer, int DataCount) {
-			if (m_Socket.SendTo(DataBuffer, DataCount, SocketFlags.None, new System.Net.IPEndPoint(System.Net.IPAddress.Parse(m_TcpAddress), m_Port)) == DataCount) {
+			if (m_Socket.SendTo(DataBuffer, DataCount, SocketFlags.None, new System.Net.IPEndPoint(System.Net.IPAddress.Parse(m_UdpAddress), m_Port)) == DataCount) {
 				return true;
 			}
 			return false;
