@@ -18,7 +18,7 @@ namespace BrariNix
 	{
 		public GetGaugeCountPacketData ()
 		{
-			this.type = 4099;
+			this.type = PACKET_TYPE.CONFIG_GET_GAUGE_COUNT;
 		}
 
 		public byte configuredGaugeCount;
@@ -28,7 +28,7 @@ namespace BrariNix
 	{
 		public GetGaugeDataByIndexPacketData ()
 		{
-			this.type = 4101;
+			this.type = PACKET_TYPE.CONFIG_GET_GAUGE_DATA_BY_INDEX;
 		}
 
 		public NodeData nodedata;
@@ -38,7 +38,7 @@ namespace BrariNix
 	{
 		public SetGaugeDataStatusPacketData ()
 		{
-			this.type = 4103;
+			this.type = PACKET_TYPE.CONFIG_SET_GAUGE_DATA;
 		}
 	}
 
@@ -46,7 +46,7 @@ namespace BrariNix
 	{
 		public RemoveGaugeStatusPacketData ()
 		{
-			this.type = 4105;
+			this.type = PACKET_TYPE.CONFIG_REMOVE_GAUGE;
 		}
 	}
 
@@ -54,7 +54,7 @@ namespace BrariNix
 	{
 		public ClearPeakRecallStatusPacketData ()
 		{
-			this.type = 4107;
+			this.type = PACKET_TYPE.CONFIG_CLEAR_PEAK_RECALL;
 		}
 	}
 
@@ -63,7 +63,7 @@ namespace BrariNix
 	{
 		public GetPidCountPacketData ()
 		{
-			this.type = 4109;
+			this.type = PACKET_TYPE.CONFIG_GET_PID_COUNT;
 		}
 
 		public byte pidCount;
@@ -74,7 +74,7 @@ namespace BrariNix
 	{
 		public SetPidDataStatusPacketData ()
 		{
-			this.type = 4111;
+			this.type = PACKET_TYPE.CONFIG_SET_PID_DATA;
 		}
 	}
 
@@ -82,7 +82,7 @@ namespace BrariNix
 	{
 		public RemovePidStatusPacketData ()
 		{
-			this.type = 4113;
+			this.type = PACKET_TYPE.CONFIG_REMOVE_PID;
 		}
 	}
 
@@ -90,7 +90,7 @@ namespace BrariNix
 	{
 		public GetAlarmCountPacketData ()
 		{
-			this.type = 4115;
+			this.type = PACKET_TYPE.CONFIG_GET_ALARM_COUNT;
 		}
 
 		public byte configuredAlarmCount;
@@ -100,7 +100,7 @@ namespace BrariNix
 	{
 		public GetAlarmDataByIndexPacketData ()
 		{
-			this.type = 4117;
+			this.type = PACKET_TYPE.CONFIG_GET_ALARM_DATA_BY_INDEX;
 		}
 
 		public AlarmData alarmdata;
@@ -110,7 +110,7 @@ namespace BrariNix
 	{
 		public SetAlarmDataStatusPacketData ()
 		{
-			this.type = 4119;
+			this.type = PACKET_TYPE.CONFIG_SET_ALARM_DATA;
 		}
 
 		public byte index;
@@ -120,7 +120,7 @@ namespace BrariNix
 	{
 		public RemoveAlarmByIndexStatusPacketData ()
 		{
-			this.type = 4121;
+			this.type = PACKET_TYPE.CONFIG_REMOVE_ALARM_BY_INDEX;
 		}
 
 		public byte index;
@@ -129,7 +129,7 @@ namespace BrariNix
 	public class VehicleIdentificationPacketData : PacketData {
 		public VehicleIdentificationPacketData ()
 		{
-			this.type = 4123;
+			this.type = PACKET_TYPE.CONFIG_GET_VEHICLE_IDENTIFICATION;
 		}
 
 		public AMP_IDENTIFICATION_TYPE idtype;
@@ -141,7 +141,7 @@ namespace BrariNix
 	{
 		public GaugeFirmwareACKPacketData ()
 		{
-			this.type = 61444;
+			this.type = PACKET_TYPE.FIRMWARE_GAUGE_ACK;
 		}
 
 		public byte[] sourceNodeAddress;
@@ -153,7 +153,7 @@ namespace BrariNix
 	{
 		public GaugeFirmwareNACKPacketData ()
 		{
-			this.type = 61445;
+			this.type = PACKET_TYPE.FIRMWARE_GAUGE_NACK;
 		}
 
 		public byte[] sourceNodeAddress;
