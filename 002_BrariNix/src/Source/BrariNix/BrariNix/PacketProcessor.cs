@@ -60,67 +60,67 @@ namespace BrariNix
             switch (packettype)
             {
 
-                case (ushort)PACKET_TYPE.HEART_BEAT:
+                case PACKET_TYPE.HEART_BEAT:
                     currentfunction = ProcessHeartBeat;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_GAUGE_COUNT:
+                case PACKET_TYPE.CONFIG_GAUGE_COUNT:
                     currentfunction = ProcessGaugeCount;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_GAUGE_DATA_BY_INDEX:
+                case PACKET_TYPE.CONFIG_GAUGE_DATA_BY_INDEX:
                     currentfunction = ProcessGaugeData;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_SET_GAUGE_DATA_STATUS:
+                case PACKET_TYPE.CONFIG_SET_GAUGE_DATA_STATUS:
                     currentfunction = ProcessSetGaugeDataStatus;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_REMOVE_GAUGE_STATUS:
+                case PACKET_TYPE.CONFIG_REMOVE_GAUGE_STATUS:
                     currentfunction = ProcessRemoveGaugeStatus;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_CLEAR_PEAK_RECALL_STATUS:
+                case PACKET_TYPE.CONFIG_CLEAR_PEAK_RECALL_STATUS:
                     currentfunction = ProcessClearPeakRecallStatus;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_PID_COUNT:
+                case PACKET_TYPE.CONFIG_PID_COUNT:
                     currentfunction = ProcessPidCount;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_SET_PID_DATA_STATUS:
+                case PACKET_TYPE.CONFIG_SET_PID_DATA_STATUS:
                     currentfunction = ProcessSetPidDataStatus;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_REMOVE_PID_STATUS:
+                case PACKET_TYPE.CONFIG_REMOVE_PID_STATUS:
                     currentfunction = ProcessRemovePidStatus;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_ALARM_COUNT:
+                case PACKET_TYPE.CONFIG_ALARM_COUNT:
                     currentfunction = ProcessAlarmCount;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_ALARM_DATA_BY_INDEX:
+                case PACKET_TYPE.CONFIG_ALARM_DATA_BY_INDEX:
                     currentfunction = ProcessAlarmDataByIndex;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_SET_ALARM_DATA_STATUS:
+                case PACKET_TYPE.CONFIG_SET_ALARM_DATA_STATUS:
                     currentfunction = ProcessSetAlarmDataStatus;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_REMOVE_ALARM_BY_INDEX_STATUS:
+                case PACKET_TYPE.CONFIG_REMOVE_ALARM_BY_INDEX_STATUS:
                     currentfunction = ProcessRemoveAlarmByIndexStatus;
                     break;
 
-                case (ushort)PACKET_TYPE.CONFIG_VEHICLE_IDENTIFICATION:
+                case PACKET_TYPE.CONFIG_VEHICLE_IDENTIFICATION:
                     currentfunction = ProcessVehicleIdentification;
                     break;
 
-                case (ushort)PACKET_TYPE.FIRMWARE_GAUGE_ACK:
+                case PACKET_TYPE.FIRMWARE_GAUGE_ACK:
                     currentfunction = ProcessFirmwareGaugeACK;
                     break;
 
-                case (ushort)PACKET_TYPE.FIRMWARE_GAUGE_NACK:
+                case PACKET_TYPE.FIRMWARE_GAUGE_NACK:
                     currentfunction = ProcessFirmwareGaugeNACK;
                     break;
 
