@@ -269,7 +269,7 @@ namespace BrariNix
                
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
-                if (data.status == 0)
+                if (data.status == AmpConfigStatus.Success)
                 {
                     return true;
                 }
@@ -287,7 +287,7 @@ namespace BrariNix
                 sequenceNumber++;
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
-                if (data.status == 0)
+                if (data.status == AmpConfigStatus.Success)
                 {
                     _configuredPidTable = ((GetPidCountPacketData)data).pidKeys;
                     return true;
@@ -306,7 +306,7 @@ namespace BrariNix
                 sequenceNumber++;
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
-                if (data.status == 0)
+                if (data.status == AmpConfigStatus.Success)
                 {
                     return true;
                 }
@@ -325,7 +325,7 @@ namespace BrariNix
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
 
-                if (data.status == 0 || data.status == 7) //success or it was an unused PID
+                if (data.status == AmpConfigStatus.Success || data.status == AmpConfigStatus.Error_PidNotFound) //success or it was an unused PID
                 {
                     return true;
                 }
@@ -343,7 +343,7 @@ namespace BrariNix
                 sequenceNumber++;
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
-                if (data.status == 0)
+                if (data.status == AmpConfigStatus.Success)
                 {
                     _configuredGaugeCount = ((GetGaugeCountPacketData)data).configuredGaugeCount;
                     return true;
@@ -362,7 +362,7 @@ namespace BrariNix
                 sequenceNumber++;
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
-                if (data.status == 0)
+                if (data.status == AmpConfigStatus.Success)
                 {
 
                     NodeData tempnode = ((GetGaugeDataByIndexPacketData)data).nodedata;
@@ -413,7 +413,7 @@ namespace BrariNix
                 lastError = data.status;
             }
 
-            if (data != null && data.status == 0)
+            if (data != null && data.status == AmpConfigStatus.Success)
             {
                 nodedata.configured = true;
                 return true;
@@ -432,7 +432,7 @@ namespace BrariNix
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
 
-                if (data.status == 0 || data.status == 1) //success or already removed
+                if (data.status == AmpConfigStatus.Success || data.status == AmpConfigStatus.Error_GaugeNotFound) //success or already removed
                 {
                     nodedata.configured = false;
                     PidProcessor.UpdatePidsOnDongleForNode(nodedata);
@@ -459,7 +459,7 @@ namespace BrariNix
                 sequenceNumber++;
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
-                if (data.status == 0)
+                if (data.status == AmpConfigStatus.Success)
                 {
                     _configuredAlarmCount = ((GetAlarmCountPacketData)data).configuredAlarmCount;
                     return true;
@@ -479,7 +479,7 @@ namespace BrariNix
 
                 PacketData data = PacketProcessor.sendAndReceiveMsgWithTimeout(request, sequencenumber, ResponseTimeout, NoResponseRetrys);
                 lastError = data.status;
-                if (data.status == 0)
+                if (data.status == AmpConfigStatus.Success)
                 {
                     AlarmData alarmdata = ((GetAlarmDataByIndexPacketData)data).alarmdata;
                     AlarmList.Add(alarmdata);
@@ -525,13 +525,13 @@ namespace BrariNix
                         return true;
                     }
 
-                    if (data.status == 0) //we have a legit return
+                    if (data.status == AmpConfigStatus.Success) //we have a legit return
                     {
                         getAllAlarmData();
                         return true;
                     }
 
-					if (data.status != 255 && data.status != 0) //stop retrying on any error other than a timeout
+					if (data.status != PACKET_ERROR.TIMEOUT && data.status != AmpConfigStatus.Success) //stop retrying on any error other than a timeout
 					{
 						return false;
 					}
@@ -575,7 +575,7 @@ namespace BrariNix
 						return true;
 					}
 
-					if (data.status != 255 && data.status != 0) //stop retrying on any error other than a timeout
+					if (data.status != PACKET_ERROR.TIMEOUT && data.status != AmpConfigStatus.Success) //stop retrying on any error other than a timeout
 					{
 						return false;
 					}
