@@ -39,7 +39,7 @@ namespace BrariNix {
 
             string Textures = "Textures/";
 
-            if(nodedata != null && nodedata.type == 1) { //computer node
+            if(nodedata != null && nodedata.type == NODE_TYPE.OBDII_DONGLE) { //computer node
                 gaugeBackground.Texture = Globals.ResourceCache.GetTexture2D( Textures + "obd_device.png"); //Load image
                 gaugeBackground.SetPosition(0, 0);
                 gaugeBackground.Size = Size;

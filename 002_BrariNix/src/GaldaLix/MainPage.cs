@@ -143,7 +143,7 @@ namespace BrariNix
                             }
                             else
                             {
-                                DataController.SelectedNode = new NodeData(1, new byte[] { 0, 0, 0, 0, 0, 0 }, "9110");
+                                DataController.SelectedNode = new NodeData(NODE_TYPE.OBDII_DONGLE, new byte[] { 0, 0, 0, 0, 0, 0 }, "9110");
                                 Globals.PageController.PushPage(new FirmwareUpdatePage());
                             }
                         });
@@ -260,7 +260,7 @@ namespace BrariNix
                 return;
             }
 
-            if (DataController.SelectedNode.type == 1)
+            if (DataController.SelectedNode.type == NODE_TYPE.OBDII_DONGLE)
             {
                 Globals.PageController.PushPage(new DongleConfigPage());
                 return;

@@ -15,7 +15,7 @@ namespace BrariNix
             for(int i=0; i<DataController.NodeList.Count; i++)
             {
                 NodeData node = DataController.NodeList[i];
-                if ((node.type & 0x1000) > 0 && node.configured && !list_PidDataItemsToReply.Contains(node.pidKey) && node.pidKey != 0)
+                if ((node.type & NODE_TYPE.DISPLAY_GAUGE) > 0 && node.configured && !list_PidDataItemsToReply.Contains(node.pidKey) && node.pidKey != 0)
                 {
                     uint pidkey = DataController.NodeList[i].pidKey;
                     list_PidDataItemsToReply.AddRange(GetRequiredPids(node, pidkey).Except(list_PidDataItemsToReply));

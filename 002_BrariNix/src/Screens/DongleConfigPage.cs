@@ -76,7 +76,7 @@ namespace BrariNix
 			for (int n=0; n<DataController.NodeList.Count; n++)
 			{
 				NodeData node_info = DataController.NodeList[n];
-				if (node_info.type != 1 && node_info.configured)
+				if (node_info.type != NODE_TYPE.OBDII_DONGLE && node_info.configured)
 				{
 					ListItem gauge_item = new ListItem((int)scrollview.Width, item_height, item_height/3 + (item_height + item_spacing) * (item_count+1), node_info.Description, false);
 					scrollview.ContentElement.AddChild (gauge_item);

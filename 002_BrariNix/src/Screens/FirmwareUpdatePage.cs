@@ -130,7 +130,7 @@ namespace BrariNix
 
 		void UpdateButtonReleased(ReleasedEventArgs args)
 		{
-			if (!updateCompleteSuccess && !updateInProgress && (DataController.SelectedNode.type == 1 || !GaugeFirmwareUpdate.InProgress))
+			if (!updateCompleteSuccess && !updateInProgress && (DataController.SelectedNode.type == NODE_TYPE.OBDII_DONGLE || !GaugeFirmwareUpdate.InProgress))
 			{
 				text_button_update.Value = "Update In Progress";
 				container_button_update.SetColor(Color.Black);
@@ -138,7 +138,7 @@ namespace BrariNix
 				button_back.Disable();
 				updateInProgress = true;
 
-				if (DataController.SelectedNode.type == 1) {
+				if (DataController.SelectedNode.type == NODE_TYPE.OBDII_DONGLE) {
 					// Update main gauge firmware
 					EvtaLixFirmwareUpdate.UpdateFirmware(progress_update);
 				}
@@ -184,7 +184,7 @@ namespace BrariNix
 			{
 				text_firmware_status.Value = "Gauge Status: DEMO\nBootloader Version: -\nFirmware Version: -\n\n";
 			}
-			else if (DataController.SelectedNode.type == 1) 
+			else if (DataController.SelectedNode.type == NODE_TYPE.OBDII_DONGLE) 
 			{
 			    // Main Gauge specific
 				text_firmware_status.Value =
@@ -205,7 +205,7 @@ namespace BrariNix
 					progress_bar.Visible = true;
 					button_update.Visible = true;
 					text_firmware_status.Value += "Update Available";
-					if (DataController.SelectedNode.type == 1) {
+					if (DataController.SelectedNode.type == NODE_TYPE.OBDII_DONGLE) {
 					    text_firmware_status.Value += String.Format (" ({0})", EvtaLixFirmwareUpdate.LatestFirmwareVersion);
 					}
 				}

@@ -124,7 +124,7 @@ namespace BrariNix
         {
             NodeData newNode = new NodeData(type, address, model, serialnumber, firmwareversion);
 
-            if (Dongle == null && type == 1)
+            if (Dongle == null && type == NODE_TYPE.OBDII_DONGLE)
             {
                 NodeList.Add(newNode);
                 Dongle = newNode;

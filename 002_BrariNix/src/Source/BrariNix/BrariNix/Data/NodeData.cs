@@ -245,7 +245,7 @@ namespace BrariNix
 
 		public String LatestFirmwareVersion {
 			get {
-				if (this.type == 1)
+				if (this.type == NODE_TYPE.OBDII_DONGLE)
 				return this.rawfirmwarestring.Trim ('\0');
 				else
 				return (MODEL_TO_FIRMWAREDATA.ContainsKey (model)) ? MODEL_TO_FIRMWAREDATA [model].firmwareversion : null;
@@ -263,7 +263,7 @@ namespace BrariNix
 
 		public String FirmwareVersion {
 			get {
-				if (this.type == 1)
+				if (this.type == NODE_TYPE.OBDII_DONGLE)
 				return this.rawfirmwarestring.Trim ('\0');
 				else {
 					if (this.rawfirmwarestring != null && this.rawfirmwarestring.LastIndexOf (',') >= 0)
@@ -279,7 +279,7 @@ namespace BrariNix
 				if (Globals.DebuggingLevel > 0u)
 					return true; // For debugging reasons
 
-				if (this.type == 1) {
+				if (this.type == NODE_TYPE.OBDII_DONGLE) {
 					if (EvtaLixFirmwareUpdate.LatestFirmwareVersion != this.FirmwareVersion)
 						return true;
 
@@ -324,7 +324,7 @@ namespace BrariNix
 
 		public String Description {
 			get {
-				if (this.type == 1)
+				if (this.type == NODE_TYPE.OBDII_DONGLE)
 					return "OBDII EvtaLix Dongle";
 
 				NodeData.GAUGE_DATA_CONTAINER data = GAUGES_DATABASE.Find (x => x.model == this.modelnumber);
