@@ -9,7 +9,7 @@ namespace BrariNix
         public byte[] address;
         public byte enabled = 1;
         public byte priority = 0;
-        public byte lightingmode = 1;
+        public byte lightingmode = LIGHTING_MODE.NORMAL;
         public byte brightness1 = 100;
         public uint color1 = 0xffffff;
         public byte brightness2 = 100;
@@ -40,9 +40,9 @@ namespace BrariNix
             {
                 switch (lightingmode)
                 {
-                    case (byte)LIGHTING_MODE.NORMAL:
+                    case LIGHTING_MODE.NORMAL:
                         return "Solid";
-                    case (byte)LIGHTING_MODE.FLASHING:
+                    case LIGHTING_MODE.FLASHING:
                         return "Flashing";
                     default:
                         return "Unknown Lighting Mode";

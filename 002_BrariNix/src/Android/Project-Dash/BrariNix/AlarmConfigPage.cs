@@ -132,7 +132,7 @@ namespace BrariNix
                 scrollview.ContentElement.AddChild(listitem_mode);
                 listitem_mode.SubscribeToReleased(() =>
                 {
-                    alarmdata.lightingmode = alarmdata.lightingmode == 1 ? (byte)2 : (byte)1;
+                    alarmdata.lightingmode = alarmdata.lightingmode == LIGHTING_MODE.NORMAL ? LIGHTING_MODE.FLASHING : LIGHTING_MODE.NORMAL;
                     redrawlist();
                 });
 
@@ -158,7 +158,7 @@ namespace BrariNix
                     });
                     Globals.PageController.PushPage(page);
                 });
-                if (alarmdata.lightingmode == 2)
+                if (alarmdata.lightingmode == LIGHTING_MODE.FLASHING)
                 {
                     //adding a second color if flashing is 2x
                     ListItem listitem_duration1 = new ListItem(Width, item_height, listitem_color1.Height + listitem_color1.Position.Y, "Duration: " + alarmdata.color1duration / 10.0 + "s");
@@ -319,7 +319,7 @@ namespace BrariNix
                 {
                     break;
                 }
-                if (DataController.SelectedAlarm.lightingmode == 2) 
+                if (DataController.SelectedAlarm.lightingmode == LIGHTING_MODE.FLASHING) 
                 {
                     header.gaugeimage.SetGaugeColor(DataController.SelectedAlarm.color2.toUrhoColor(), DataController.SelectedAlarm.brightness2);
                 }

@@ -95,7 +95,7 @@ namespace BrariNix
                 listitem_alarm.AddChild(sp_colorSelect);
 
                 //if flashing has 2 colors, box for second one
-                if (alarm.lightingmode == 2)
+                if (alarm.lightingmode == LIGHTING_MODE.FLASHING)
                 {
                     Sprite sp_colorSelect2 = new Sprite();
                     sp_colorSelect2.Texture = Globals.ResourceCache.GetTexture2D("Textures/circle.png");
