@@ -217,7 +217,7 @@ namespace BrariNix
 				}
 			}
 			
-			if ((int)Globals.Orientation == 0) {
+			if (Globals.Orientation == Orientation.Portrait) {
 				progress_bar.SetSize((int)(Width * 0.9), Globals.FontSizeLarge*2);
 				progress_bar.SetPosition((Width - progress_bar.Width) / 2, text_firmware_status.Position.Y + text_firmware_status.Height + 20);
 				button_update.SetSize((int)(Width * 0.5), Globals.FontSizeLarge*3);

@@ -53,7 +53,7 @@ namespace BrariNix
 		}
         #region con/de-structors
 
-        public BacklightPage(Color SelectedColor, int Brightness, Action<Color, int> OK_action = null) : this(SelectedColor, Brightness, 1, null) {
+        public BacklightPage(Color SelectedColor, int Brightness, Action<Color, int> OK_action = null) : this(SelectedColor, Brightness, DIMMING_MODE.APP, null) {
 			b_has_dimming_mode = false;
 			ok_action = OK_action;
         }
@@ -111,11 +111,11 @@ namespace BrariNix
 			dimmingModeComboBox = new MyComboBox();
 			dimmingModeComboBox.items = new Dictionary<int, String>()
 			{
-				{ 1, "Brightness Setting Only" },
-				{ 2, "Dimming Wire Only" },
-				{ 3, "Brightness & Dimming Wire" },
-				{ 4, "Lower of Brightness & Dimming Wire" },
-				{ 5, "Greater of Brightness & Dimming Wire" },
+				{ DIMMING_MODE.APP, "Brightness Setting Only" },
+				{ DIMMING_MODE.WIRE, "Dimming Wire Only" },
+				{ DIMMING_MODE.ADDITIVE, "Brightness & Dimming Wire" },
+				{ DIMMING_MODE.LOWER_VAL, "Lower of Brightness & Dimming Wire" },
+				{ DIMMING_MODE.GREATER_VAL, "Greater of Brightness & Dimming Wire" },
 			};
 			dimmingModeComboBox.SelectedItem = DimmingMode;
 			dimmingModeComboBox.SubscribeToSelected(() =>

@@ -533,7 +533,7 @@ namespace BrariNix
 		public byte lightingMode;
 		public byte color1Duration;
 		public byte color2Duration;
-		public byte dimmingMode = 1;
+		public byte dimmingMode = DIMMING_MODE.APP;
 
 		public byte peakRecallTypeMax;
 		public byte[] peakRecallMax;
@@ -541,7 +541,7 @@ namespace BrariNix
 		public byte peakRecallTypeMin;
 		public byte[] peakRecallMin;
 
-		public byte dataType = 3;
+		public byte dataType = GAUGE_DATA_TYPE.FLOAT32;
 		public float dataValue;
 		public uint pidKey;
 		public byte index = 0xFF;
