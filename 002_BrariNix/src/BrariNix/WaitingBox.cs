@@ -36,7 +36,7 @@ namespace BrariNix
 
             spinner = new Sprite();
             spinner.BlendMode = BlendMode.Alpha;
-            spinner.Texture = (Texture2D)Globals.ResourceCache.GetTexture2D("Textures/spinner.png");
+            spinner.Texture = Globals.ResourceCache.GetTexture2D("Textures/spinner.png");
             box.AddChild(spinner);
 
             textContainer = new UIElement();

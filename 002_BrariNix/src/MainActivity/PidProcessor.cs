@@ -17,8 +17,7 @@ namespace BrariNix
                 NodeData node = DataController.NodeList[i];
                 if ((node.type & NODE_TYPE.DISPLAY_GAUGE) > 0 && node.configured && !list_PidDataItemsToReply.Contains(node.pidKey) && node.pidKey != 0)
                 {
-                    uint pidkey = DataController.NodeList[i].pidKey;
-                    list_PidDataItemsToReply.AddRange(GetRequiredPids(node, pidkey).Except(list_PidDataItemsToReply));
+                    list_PidDataItemsToReply.AddRange(GetRequiredPids(node, node.pidKey).Except(list_PidDataItemsToReply));
                 }
             }
             return list_PidDataItemsToReply.ToArray();
@@ -144,11 +143,11 @@ namespace BrariNix
                     {
                         if (node.modelnumber == "9160")
                         {
-                            list_pids[list_pids.Count() - 1] |= (uint)0x80000000;
+                            list_pids[list_pids.Count() - 1] |= 0x80000000;
                         }
                         else
                         {
-                            list_pids[list_pids.Count() - 1] |= (uint)0x40000000;
+                            list_pids[list_pids.Count() - 1] |= 0x40000000;
                         }
                         list_pids.AddRange(GetRequiredPids(node, ModulePidData.calc_module.getBaroAdjustmentPidKey(node)));
                     }

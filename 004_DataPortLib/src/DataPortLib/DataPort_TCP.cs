@@ -82,7 +82,7 @@ namespace EvraNo.DataPortLib {
 				TimeoutObject.Set();
 			}
 
-			if (TimeoutObject.WaitOne((int)ConnectionTimeout)) {
+			if (TimeoutObject.WaitOne(ConnectionTimeout)) {
 				if (IsConnectionSuccessful) {
 					return true;
 				}

@@ -341,7 +341,7 @@ namespace BrariNix
                 val = (UInt32)data[loc++]<<24;
                 val += (UInt32)data[loc++] << 16;
                 val += (UInt32)data[loc++] << 8;
-                val += (byte)data[loc++];
+                val += data[loc++];
                 retdata.pidKeys[index] = val;
             }
 
