@@ -161,11 +161,11 @@ namespace BrariNix
             string fw = data.subarray(42, 32).ToAsciiString();
             string sn = data.subarray(74, 32).ToAsciiString();
 
-            ushort usernotes = 0;
+            ushort status = 0;
 
             if (data.Length >= 108)
             {
-                usernotes = (ushort)((data[106] << 8) + data[107]);
+                status = (ushort)((data[106] << 8) + data[107]);
             }
 
             if ((packettype & NODE_TYPE.DISPLAY_GAUGE) > 0 || packettype == PACKET_TYPE.HEART_BEAT)
@@ -178,7 +178,7 @@ namespace BrariNix
                 }
 
                 node.rawfirmwarestring = sn;
-                node.status = usernotes;
+                node.status = status;
 
                 if (!node.connected)
                 {
