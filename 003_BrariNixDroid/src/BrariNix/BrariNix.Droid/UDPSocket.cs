@@ -29,17 +29,17 @@ namespace UDP_Socket.Android
             this.sendEndPoint = new IPEndPoint(IPAddress.Parse(address), port);
             this.port = port;
 
-            var b = false;
+            var bound = false;
             b_threadRunningFlag = true;
-            while (!b && b_threadRunningFlag)
+            while (!bound && b_threadRunningFlag)
             {
                 try
                 {
-                    EndPoint receiveEndPoint = new IPEndPoint(IPAddress.Parse("0.0.0.0"), port);
+                    EndPoint bindEndPoint = new IPEndPoint(IPAddress.Parse("0.0.0.0"), port);
                     socket.EnableBroadcast = true;
-                    socket.Bind(receiveEndPoint);
+                    socket.Bind(bindEndPoint);
                     this.runReceiveThread();
-                    b = true;
+                    bound = true;
                 }
                 catch (SocketException)
                 {
