@@ -54,7 +54,7 @@ namespace BrariNix.Droid
         {
             Android.Util.Log.Verbose("DLlog", "Checking " + filepath);
             Android.Util.Log.Verbose("DLlog", "File not found");
-            int id = 2048;
+            int chunkSize = 2048;
             int totalData = 0;
             BinaryReader br = new BinaryReader(Assets.Open(filename));
 
@@ -66,7 +66,7 @@ namespace BrariNix.Droid
             BinaryWriter bw = new BinaryWriter(new FileStream(filepath, FileMode.Create, FileAccess.ReadWrite));
             while (true)
             {
-                byte[] data = br.ReadBytes(id);
+                byte[] data = br.ReadBytes(chunkSize);
                 if (data == null || data.Length == 0)
                 {
                     break;
