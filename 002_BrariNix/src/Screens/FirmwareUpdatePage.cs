@@ -143,9 +143,7 @@ namespace BrariNix
 					EvtaLixFirmwareUpdate.UpdateFirmware(progress_update);
 				}
 				else {
-					if (!GaugeFirmwareUpdate.InProgress) {
-						GaugeFirmwareUpdate.UpdateFirmware(progress_update);
-					}
+					GaugeFirmwareUpdate.UpdateFirmware(progress_update);
 				}
 			}
 		}
