@@ -21,6 +21,12 @@ namespace EvtaLix.Tests
             PidData.LoadPidsForModules(new List<string> { "fca-pcm", "fca-pcm-4101-009" }); // the catch-all id has no PID data
             Assert.Equal(new[] { "OBD-II: Intake manifold absolute pressure 10051", "FCA PCM: Manifold Air Pressure 40001716" }, Offered("9160-T"));
             Assert.Equal(new[] { "FCA PCM: Engine Oil Pressure 40001715" }, Offered("9152-T"));
+
+            // the thermistor oil temperature is the transmission's in each module that reads it
+            PidData.LoadPidsForModules(new List<string> { "fca-pcm-61B4-002", "fca-pcm-61C0-003", "fca-pcm-61C1-001", "fca-pcm-61C2-001", "fca-pcm-61C3-000",
+                "fca-pcm-61C4-000", "fca-pcm-61C5-000", "fca-pcm-2290-010", "fca-pcm-23A5-005", "fca-pcm-23B4-002" });
+            Assert.Equal(10, Offered("9157-T").Count(p => p.Contains("Thermistor Measured Oil Temperature")));
+            Assert.DoesNotContain(Offered("9140-T"), p => p.Contains("Thermistor"));
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace ModulePidData
                 PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0000000000000000, 8, 430, 0, 1, 75, 1, "*0.5|/1.0|+0.0"),
                 new PidDataItem("Manifold Air Pressure", "Engine_ManifoldPressure", "Pressure_KiloPascals", 40000231, 1, 
                 PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0000000000000000, 8, 372, 0, 2, 100, 1, "*0.2|/1.0|+0.0"),
-                new PidDataItem("Thermistor Measured Oil Temperature", "Engine_OilTemperature", "Temperature_DegreesFahrenheit", 40000233, 1, 
+                new PidDataItem("Thermistor Measured Oil Temperature", "Transmission_FluidTemperature", "Temperature_DegreesFahrenheit", 40000233, 1, 
                 PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0000000000000000, 8, 45073, 0, 2, 1000, 2, "*0.0156|/1.0|+0.0"),
           });
     }

@@ -12,7 +12,7 @@ namespace ModulePidData
             new PidDataItem("Engine Oil Pressure", "Engine_OilPressure", "Pressure_KiloPascals", 40000770, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 554, 0, 1, 100, 1, "*4.0|/1.0|+0.0"),
             new PidDataItem("Knock Retard", "Engine_KnockRetard", "Angle_Degrees", 40000772, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 430, 0, 1, 75, 1, "*0.5|/1.0|+0.0"),
             new PidDataItem("Manifold Air Pressure", "Engine_ManifoldPressure", "Pressure_KiloPascals", 40000773, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 372, 0, 2, 100, 1, "*0.2|/1.0|+0.0"),
-            new PidDataItem("Thermistor Measured Oil Temperature", "Engine_OilTemperature", "Temperature_DegreesFahrenheit", 40000775, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 45073, 0, 2, 1000, 1, "*0.0156|/1.0|+0.0"),
+            new PidDataItem("Thermistor Measured Oil Temperature", "Transmission_FluidTemperature", "Temperature_DegreesFahrenheit", 40000775, 1, PID_PROTOCOL.ISO15765_500KBPS_J1962_P6_P14, 64, 2016, 2024, 0, 8, 45073, 0, 2, 1000, 1, "*0.0156|/1.0|+0.0"),
         });
     }
 }
